@@ -33,10 +33,10 @@ internal partial class Module1
     internal static uint __exit_list_size_app_domain;
 
     [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+    internal unsafe static void** __onexitbegin_app_domain;
 
     [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitend_app_domain;
+    internal unsafe static void** __onexitend_app_domain;
 
     [FixedAddressValueType]
     internal unsafe static void* LockHandle;
@@ -431,11 +431,11 @@ internal partial class Module1
         int result = 0;
         if (InitializeLock() == expected)
         {
-            // 128 bytes hold 32 slots of 4-byte pointers, which matches the size of 32.
-            IntPtr block = Marshal.AllocHGlobal(128);
+            // The block holds 32 pointer-size slots, which matches the size of 32.
+            IntPtr block = Marshal.AllocHGlobal(32 * sizeof(void*));
             // The list head is stored encoded; start and end begin equal, so the list starts
             // empty.
-            iw = (delegate*<void>*)_encode_pointer(block.ToPointer());
+            iw = (void**)_encode_pointer(block.ToPointer());
             iy = iw;
             iv = 32u;
             result = 1;
@@ -449,8 +449,8 @@ internal partial class Module1
         bool expected = true;
         if (InitializeLock() == expected)
         {
-            IntPtr block = Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(block.ToPointer());
+            IntPtr block = Marshal.AllocHGlobal(32 * sizeof(void*));
+            __onexitbegin_app_domain = (void**)_encode_pointer(block.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
         }
@@ -2704,10 +2704,10 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void Sleep(uint p0);
 
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void ThrowModuleLoadException(string p0, Exception p1);
+    public static void ThrowModuleLoadException(string p0, Exception p1)
+    {
+        throw new b.ModuleLoadException(p0, p1);
+    }
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -2719,15 +2719,23 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void RaiseModuleLoadFailure();
 
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void ThrowNestedModuleLoadException(Exception p0, Exception p1);
+    public static void ThrowNestedModuleLoadException(Exception p0, Exception p1)
+    {
+        // The primary error stays the inner exception; a cleanup error, when there is one, is
+        // kept beside it in Data.
+        var exception = new b.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", p0);
+        if (p1 != null)
+        {
+            exception.Data["NestedException"] = p1;
+        }
+        throw exception;
+    }
 
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void RegisterModuleUninitializer(EventHandler p0);
+    public static void RegisterModuleUninitializer(EventHandler p0)
+    {
+        AppDomain.CurrentDomain.DomainUnload += p0;
+        AppDomain.CurrentDomain.ProcessExit += p0;
+    }
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
