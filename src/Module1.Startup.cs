@@ -139,9 +139,16 @@ internal partial class Module1
     }
 
     // Runs an exit list from its last entry to its first; each entry is cleared before it is
-    // called, so none runs twice. Then the block is freed.
-    internal unsafe static void RunExitList(void** begin, void** end)
+    // called, so none runs twice. Then the block is freed and the list and its lock reference
+    // are given up. Size 0: the list was never made (or is already gone).
+    internal unsafe static void RunExitList(ref void** encodedBegin, ref void** encodedEnd, ref uint size)
     {
+        if (size == 0u)
+        {
+            return;
+        }
+        void** begin = (void**)_decode_pointer(encodedBegin);
+        void** end = (void**)_decode_pointer(encodedEnd);
         void* encodedNull = _encoded_null();
         while (--end >= begin)
         {
@@ -153,31 +160,20 @@ internal partial class Module1
             }
         }
         Marshal.FreeHGlobal((IntPtr)begin);
+        encodedBegin = null;
+        encodedEnd = null;
+        size = 0u;
+        ReleaseLockReference();
     }
 
     internal unsafe static void _exit_callback()
     {
-        // Size 0: the list was never made (or is already gone).
-        if (iv != 0u)
-        {
-            RunExitList((void**)_decode_pointer(iw), (void**)_decode_pointer(iy));
-            iw = null;
-            iy = null;
-            iv = 0u;
-            ReleaseLockReference();
-        }
+        RunExitList(ref iw, ref iy, ref iv);
     }
 
     internal unsafe static void _app_exit_callback()
     {
-        if (__exit_list_size_app_domain != 0u)
-        {
-            RunExitList((void**)_decode_pointer(__onexitbegin_app_domain), (void**)_decode_pointer(__onexitend_app_domain));
-            __onexitbegin_app_domain = null;
-            __onexitend_app_domain = null;
-            __exit_list_size_app_domain = 0u;
-            ReleaseLockReference();
-        }
+        RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
     }
 
     internal unsafe static void adi(object lockObject)
