@@ -25,12 +25,13 @@ internal partial class Module1
         }
         int result = 0;
         byte[] headers = Text("Content-Type: application/x-www-form-urlencoded\r\n");
-        fixed (byte* verbText = Text(verb), pathText = Text(path), headerText = headers, body = Text(form ?? ""))
+        byte[] body = Text(form ?? "");
+        fixed (byte* verbText = Text(verb), pathText = Text(path), headerText = headers, bodyText = body)
         {
             void* request = HttpOpenRequestA(connection, (sbyte*)verbText, (sbyte*)pathText, null, null, null, (uint)(*(int*)((nint)self + 4)), 0u);
             if (request != null)
             {
-                if (HttpSendRequestA(request, (sbyte*)headerText, (uint)headers.Length - 1u, body, (uint)(form ?? "").Length) != 0)
+                if (HttpSendRequestA(request, (sbyte*)headerText, (uint)headers.Length - 1u, bodyText, (uint)body.Length - 1u) != 0)
                 {
                     var reply = new StringBuilder();
                     byte* buffer = stackalloc byte[64];
