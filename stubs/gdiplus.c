@@ -1,13 +1,14 @@
-/* Stand-in for gdiplus.dll, the GDI+ renderer: graphics, brushes and pens are kept as objects
- * with their settings in the low region (the program keeps them in 32-bit slots); no pixels are
- * drawn. A null object, or a smoothing mode outside 0 to 5, is an invalid parameter as in GDI+. */
+/* Stand-in for gdiplus.dll, the GDI+ renderer: graphics and brushes are kept as objects with
+ * their settings in the low region (the program keeps them in 32-bit slots), and a pen is only
+ * deleted; no pixels are drawn. A null object, or a smoothing mode outside 0 to 5, is an invalid
+ * parameter as in GDI+. */
 #include <stdint.h>
 #include "standins.h"
 
 enum { Ok = 0, InvalidParameter = 2, OutOfMemory = 3 };
 
 typedef struct { void *dc; int smoothing; } graphics;
-typedef struct { uint32_t color; float width; int unit; } paint; /* brushes and pens */
+typedef struct { uint32_t color; } paint; /* brushes and pens */
 
 static int make(void **object, size_t size)
 {
@@ -60,16 +61,6 @@ int GdipFillRectangleI(graphics *g, paint *brush, int x, int y, int width, int h
     return g && brush ? Ok : InvalidParameter;
 }
 
-int GdipCreatePen1(uint32_t color, float width, int unit, paint **result)
-{
-    int status = make((void **)result, sizeof(paint));
-    if (status == Ok)
-        **result = (paint){ color, width, unit };
-    return status;
-}
-
 int GdipDeletePen(paint *pen) { return destroy(pen); }
-
-void *GdipAlloc(uint32_t size) { return low_alloc(size); }
 
 void GdipFree(void *p) { low_free(p); }
