@@ -83,17 +83,16 @@ static void move_assign(string28 *s, string28 *source, size_t width)
     memset(source, 0, sizeof *source);
 }
 
-string28 *StringConstruct(string28 *s, string28 *source)
-{
-    memset(s, 0, sizeof *s);
-    assign(s, data(source, 1), source->size, 1);
-    return s;
-}
-
 string28 *StringAssign(string28 *s, string28 *source)
 {
     assign(s, data(source, 1), source->size, 1);
     return s;
+}
+
+string28 *StringConstruct(string28 *s, string28 *source)
+{
+    memset(s, 0, sizeof *s);
+    return StringAssign(s, source);
 }
 
 /* The text overload: appends a zero-terminated char string. */
@@ -113,17 +112,16 @@ const char *StringCStr(string28 *s) { return data(s, 1); }
 
 void StringMoveAssign(string28 *s, string28 *source) { move_assign(s, source, 1); }
 
-string28 *WStringConstruct(string28 *s, string28 *source)
-{
-    memset(s, 0, sizeof *s);
-    assign(s, data(source, 2), source->size, 2);
-    return s;
-}
-
 string28 *WStringAssign(string28 *s, string28 *source)
 {
     assign(s, data(source, 2), source->size, 2);
     return s;
+}
+
+string28 *WStringConstruct(string28 *s, string28 *source)
+{
+    memset(s, 0, sizeof *s);
+    return WStringAssign(s, source);
 }
 
 void WStringClear(string28 *s) { set_size(s, 0, 2); }
