@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Threading;
 using Xunit;
 
 // Jobs 6 and 7: restaurant sync and refresh, saving an order and its new client, against
@@ -60,6 +62,22 @@ public unsafe class EngineTests : IDisposable
         Assert.Equal(2, service.Count("restaurants"));
         Assert.Equal(1, service.Count("restaurants", "?id=R2&name=R2+%26+Sons"));
         Assert.Equal(0, *(int*)((nint)engine + 8));
+    }
+
+    [Fact]
+    public void SyncRestaurantsPausesASecondAfterEachWhileTheGcRuns()
+    {
+        Restaurants("R1");
+        bool done = false;
+        var collector = new Thread(() => { while (!Volatile.Read(ref done)) { GC.Collect(); Thread.Sleep(10); } });
+        collector.Start();
+        var clock = Stopwatch.StartNew();
+
+        Module1.SyncRestaurants(engine);
+
+        Volatile.Write(ref done, true);
+        collector.Join();
+        Assert.True(clock.ElapsedMilliseconds >= 1000, clock.ElapsedMilliseconds + " ms");
     }
 
     [Fact]
