@@ -569,7 +569,7 @@ internal partial class Module1
         {
             int rightLast = *(int*)((nint)_Right + 16);
             int rightFirst = *(int*)((nint)_Right + 12);
-            // Rule for the count: if the source is empty the target is tidied. If the source fits
+            // Rule for the count: if the source is empty the target is cleared. If the source fits
             // within the live count it is copied over and the surplus is destroyed. If it fits
             // within capacity the overlap is copied and the rest constructed in place. Otherwise
             // the old storage is freed and reallocated.
@@ -1537,8 +1537,8 @@ internal partial class Module1
     {
         std.bu* first = (std.bu*)(*(int*)((nint)self + 12));
         *(int*)result = 0;
-        // The iterator is built only if first is not past last; a broken range calls
-        // _invalid_parameter_noinfo.
+        // A broken range (first past last) calls _invalid_parameter_noinfo; the iterator is built
+        // all the same.
         if (!((nuint)(nint)first <= (uint)(*(int*)((nint)self + 16))))
         {
             _invalid_parameter_noinfo();

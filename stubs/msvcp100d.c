@@ -95,11 +95,15 @@ string28 *StringConstruct(string28 *s, string28 *source)
     return StringAssign(s, source);
 }
 
-/* The text overload: appends a zero-terminated char string. */
+/* The text overload: appends a zero-terminated char string, which may be a part of s itself
+ * (then it is read from where reserve keeps s's text). */
 string28 *StringAppend(string28 *s, const char *text)
 {
     uint32_t count = (uint32_t)strlen(text), size = s->size;
-    memcpy(reserve(s, size + count, size, 1) + size, text, count);
+    const char *old = data(s, 1);
+    int inside = text >= old && text <= old + size;
+    char *target = reserve(s, size + count, size, 1);
+    memmove(target + size, inside ? target + (text - old) : text, count);
     set_size(s, size + count, 1);
     return s;
 }
