@@ -159,8 +159,6 @@ namespace b
 
     internal class ModuleLoadException : Exception
     {
-        internal ModuleLoadException(string message) : base(message) { }
-
         internal ModuleLoadException(string message, Exception innerException) : base(message, innerException) { }
     }
 }
