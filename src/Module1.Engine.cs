@@ -79,12 +79,12 @@ internal partial class Module1
         return System.Uri.EscapeDataString((*(float*)((nint)record + offset)).ToString(CultureInfo.InvariantCulture));
     }
 
-    internal unsafe static int ast(HTTP_ENGINE* self, RESTAURANT* r)
+    internal unsafe static int PostRestaurant(HTTP_ENGINE* self, RESTAURANT* r)
     {
         return SendRequest(self, "POST", "/restaurants", "id=" + Escape(r, 0) + "&name=" + Escape(r, 28));
     }
 
-    internal unsafe static void asr(HTTP_ENGINE* self)
+    internal unsafe static void CloseSession(HTTP_ENGINE* self)
     {
         int session = *(int*)((nint)self + 8);
         if (session != 0)
@@ -95,7 +95,7 @@ internal partial class Module1
     }
 
     // The number of orders waiting for the restaurant goes into its int at 412.
-    internal unsafe static int atb(HTTP_ENGINE* self, RESTAURANT* r)
+    internal unsafe static int GetWaitingOrders(HTTP_ENGINE* self, RESTAURANT* r)
     {
         int waiting = SendRequest(self, "GET", "/orders?restaurant=" + Escape(r, 0), null);
         *(int*)((nint)r + 412) = waiting;
@@ -103,33 +103,33 @@ internal partial class Module1
     }
 
     // 0: the service does not know the client yet.
-    internal unsafe static int anv(HTTP_ENGINE* self, CLIENT* c)
+    internal unsafe static int FindClient(HTTP_ENGINE* self, CLIENT* c)
     {
         return SendRequest(self, "GET", "/clients?id=" + *(long*)((nint)c + 8), null);
     }
 
-    internal unsafe static int anw(HTTP_ENGINE* self, CLIENT* c)
+    internal unsafe static int PostClient(HTTP_ENGINE* self, CLIENT* c)
     {
         return SendRequest(self, "POST", "/clients", "id=" + *(long*)((nint)c + 8) + "&name=" + Escape(c, 16));
     }
 
-    internal unsafe static int anu(HTTP_ENGINE* self, CLIENT* c)
+    internal unsafe static int PostAddress(HTTP_ENGINE* self, CLIENT* c)
     {
         return SendRequest(self, "POST", "/addresses", "client=" + *(long*)((nint)c + 8) + "&address=" + Escape(c, 80));
     }
 
-    internal unsafe static int ant(HTTP_ENGINE* self, CLIENT* c)
+    internal unsafe static int PostPhone(HTTP_ENGINE* self, CLIENT* c)
     {
         return SendRequest(self, "POST", "/phones", "client=" + *(long*)((nint)c + 8) + "&phone=" + Escape(c, 44));
     }
 
-    internal unsafe static int aqw(HTTP_ENGINE* self, ORDER_CLASS* o)
+    internal unsafe static int PostOrder(HTTP_ENGINE* self, ORDER_CLASS* o)
     {
         return SendRequest(self, "POST", "/orders", "id=" + *(long*)((nint)o + 776) + "&restaurant=" + Escape(o, 796) + "&client=" + *(long*)((nint)o + 992) + "&total=" + Amount(o, 2664));
     }
 
     // One request per string of the item vector at 908; returns the sum of the answers.
-    internal unsafe static int aqv(HTTP_ENGINE* self, ORDER_CLASS* o)
+    internal unsafe static int PostItems(HTTP_ENGINE* self, ORDER_CLASS* o)
     {
         int saved = 0;
         std.bx* items = (std.bx*)((nint)o + 908);
@@ -140,22 +140,22 @@ internal partial class Module1
         return saved;
     }
 
-    internal unsafe static int aqx(HTTP_ENGINE* self, ORDER_CLASS* o)
+    internal unsafe static int PostPayment(HTTP_ENGINE* self, ORDER_CLASS* o)
     {
         return SendRequest(self, "POST", "/payments", "order=" + *(long*)((nint)o + 776) + "&amount=" + Amount(o, 2664) + "&method=" + Escape(o, 2580));
     }
 
-    internal unsafe static int app(HTTP_ENGINE* self, ORDER_CLASS* o)
+    internal unsafe static int PostNote(HTTP_ENGINE* self, ORDER_CLASS* o)
     {
         return SendRequest(self, "POST", "/notes", "order=" + *(long*)((nint)o + 776) + "&note=" + Escape(o, 824));
     }
 
-    internal unsafe static int apk(HTTP_ENGINE* self, ORDER_CLASS* o)
+    internal unsafe static int PostState(HTTP_ENGINE* self, ORDER_CLASS* o)
     {
         return SendRequest(self, "POST", "/states", "order=" + *(long*)((nint)o + 776) + "&state=" + *(int*)((nint)o + 784));
     }
 
-    internal unsafe static int ars(HTTP_ENGINE* self, PRINT_REGION_SRTUCT* region)
+    internal unsafe static int SetupPrintRegion(HTTP_ENGINE* self, PRINT_REGION_SRTUCT* region)
     {
         return CreatePrintFont(region);
     }

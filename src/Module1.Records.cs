@@ -52,7 +52,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void aee(DATA_STRUCT* self)
+    internal unsafe static void ClearDataStruct(DATA_STRUCT* self)
     {
         foreach (int offset in DataStructStrings)
         {
@@ -60,14 +60,14 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static RESTAURANT* aef(RESTAURANT* self, RESTAURANT* source)
+    internal unsafe static RESTAURANT* CopyConstructRestaurant(RESTAURANT* self, RESTAURANT* source)
     {
         ConstructStrings(self, source, DataStructStrings);
         ConstructStrings(self, source, RestaurantStrings);
-        return afh(self, source);
+        return AssignRestaurant(self, source);
     }
 
-    internal unsafe static RESTAURANT* afh(RESTAURANT* self, RESTAURANT* source)
+    internal unsafe static RESTAURANT* AssignRestaurant(RESTAURANT* self, RESTAURANT* source)
     {
         AssignDataStruct((DATA_STRUCT*)self, (DATA_STRUCT*)source);
         AssignStrings(self, source, RestaurantStrings);
@@ -78,13 +78,13 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static void aet(RESTAURANT* self)
+    internal unsafe static void DestroyRestaurant(RESTAURANT* self)
     {
         DestroyStrings(self, DataStructStrings);
         DestroyStrings(self, RestaurantStrings);
     }
 
-    internal unsafe static ORDER_CLASS* ajy(ORDER_CLASS* self, ORDER_CLASS* source)
+    internal unsafe static ORDER_CLASS* CopyConstructOrder(ORDER_CLASS* self, ORDER_CLASS* source)
     {
         StringConstruct((std.s*)((nint)self + 188), (std.s*)((nint)source + 188));
         ConstructStrings(self, source, OrderStrings);
@@ -94,10 +94,10 @@ internal partial class Module1
         *(int*)((nint)self + 920) = 0;
         *(int*)((nint)self + 924) = 0;
         *(int*)((nint)self + 928) = 0;
-        return aix(self, source);
+        return AssignOrder(self, source);
     }
 
-    internal unsafe static ORDER_CLASS* aix(ORDER_CLASS* self, ORDER_CLASS* source)
+    internal unsafe static ORDER_CLASS* AssignOrder(ORDER_CLASS* self, ORDER_CLASS* source)
     {
         StringAssign((std.s*)((nint)self + 188), (std.s*)((nint)source + 188));
         AssignStrings(self, source, OrderStrings);
@@ -114,7 +114,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static void aer(ORDER_CLASS* self)
+    internal unsafe static void DestroyOrder(ORDER_CLASS* self)
     {
         DestroyTime((ZAMAN*)self);
         DestroyStrings(self, OrderStrings);
@@ -123,7 +123,7 @@ internal partial class Module1
         StringVectorTidy((std.bx*)((nint)self + 908));
     }
 
-    internal unsafe static void awy(CLIENT* self)
+    internal unsafe static void ResetClient(CLIENT* self)
     {
         *(int*)self = 0;
         *(long*)((nint)self + 8) = 0L;
@@ -137,25 +137,25 @@ internal partial class Module1
         wmemset((char*)((nint)self + 836), '\0', 256u);
     }
 
-    internal unsafe static LANNOZO_STOK* alc(LANNOZO_STOK* self, LANNOZO_STOK* source)
+    internal unsafe static LANNOZO_STOK* CopyConstructStock(LANNOZO_STOK* self, LANNOZO_STOK* source)
     {
         ConstructStrings(self, source, StockStrings);
         return AssignStock(self, source);
     }
 
-    internal unsafe static ITEMDETAIL* ald(ITEMDETAIL* self, ITEMDETAIL* source)
+    internal unsafe static ITEMDETAIL* CopyConstructItemDetail(ITEMDETAIL* self, ITEMDETAIL* source)
     {
         ConstructStrings(self, source, ItemDetailStrings);
         return AssignItemDetail(self, source);
     }
 
-    internal unsafe static MENU_STRUCT* auf(MENU_STRUCT* self, MENU_STRUCT* source)
+    internal unsafe static MENU_STRUCT* CopyConstructMenu(MENU_STRUCT* self, MENU_STRUCT* source)
     {
         ConstructStrings(self, source, MenuStrings);
         return AssignMenu(self, source);
     }
 
-    internal unsafe static STOCK_DEFINITION* aoz(STOCK_DEFINITION* self, STOCK_DEFINITION* source)
+    internal unsafe static STOCK_DEFINITION* CopyConstructStockDefinition(STOCK_DEFINITION* self, STOCK_DEFINITION* source)
     {
         ConstructStrings(self, source, StockDefinitionStrings);
         return AssignStockDefinition(self, source);

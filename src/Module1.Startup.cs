@@ -18,29 +18,29 @@ internal partial class Module1
 
     // Per-process initialization has run.
     [FixedAddressValueType]
-    internal static bool ij;
+    internal static bool PerProcessInitialized;
 
     // Native initialization has run.
     [FixedAddressValueType]
-    internal static bool il;
+    internal static bool NativeInitialized;
 
     // Native initialization was run by this module's start-up.
     [FixedAddressValueType]
-    internal static bool iq;
+    internal static bool NativeInitializedByModule;
 
     // The number of domains that have started this module.
     [FixedAddressValueType]
-    internal static int im;
+    internal static int DomainCount;
 
     // The process exit list: begin and end (both encoded) and its size in slots.
     [FixedAddressValueType]
-    internal unsafe static void** iw;
+    internal unsafe static void** __onexitbegin_m;
 
     [FixedAddressValueType]
-    internal unsafe static void** iy;
+    internal unsafe static void** __onexitend_m;
 
     [FixedAddressValueType]
-    internal static uint iv;
+    internal static uint __exit_list_size;
 
     // The initializer lists; each entry is a function pointer to a static method without
     // arguments, called as ((delegate*<void>)entry)().
@@ -50,12 +50,12 @@ internal partial class Module1
 
     internal unsafe static void*[] PerAppDomainInitializers = new void*[0];
 
-    internal static bool acb()
+    internal static bool HasPerProcessInitializers()
     {
         return PerProcessInitializers.Length != 0;
     }
 
-    internal static bool acc()
+    internal static bool HasNativeInitializers()
     {
         return NativeInitializers.Length != 0;
     }
@@ -79,23 +79,23 @@ internal partial class Module1
             __native_startup_state = __enative_startup_state.__initializing;
             RunInitializers(NativeInitializers);
             __native_startup_state = __enative_startup_state.__initialized;
-            il = true;
-            iq = true;
+            NativeInitialized = true;
+            NativeInitializedByModule = true;
         }
     }
 
     internal unsafe static void InitializePerProcessOnce()
     {
-        if (!ij)
+        if (!PerProcessInitialized)
         {
             _initatexit_m();
             RunInitializers(PerProcessInitializers);
-            ij = true;
+            PerProcessInitialized = true;
         }
     }
 
     // LanguageSupport::_Initialize: each stage first sets the text that a failure reports.
-    internal unsafe static void acs(b.LanguageSupport* self)
+    internal unsafe static void InitializeStages(b.LanguageSupport* self)
     {
         IsDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
         SetGcRootTarget((e*)self, "The C++ module failed to load during vtable initialization.\n");
@@ -122,17 +122,17 @@ internal partial class Module1
         InitializeUninitializer(self);
     }
 
-    // DefaultDomain::Initialize: this port has one domain, so the stages run directly.
-    internal static void ace()
+    // DefaultDomain::Initialize: the program has one domain, so the stages run directly.
+    internal static void InitializeDefaultDomain()
     {
         InitializeNativeOnce();
         InitializePerProcessOnce();
     }
 
     // DefaultDomain::Uninitialize.
-    internal unsafe static void acv()
+    internal unsafe static void UninitializeProcess()
     {
-        if (il || ij)
+        if (NativeInitialized || PerProcessInitialized)
         {
             UninitializeDefaultDomain(null);
         }
@@ -168,7 +168,7 @@ internal partial class Module1
 
     internal unsafe static void _exit_callback()
     {
-        RunExitList(ref iw, ref iy, ref iv);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
     }
 
     internal unsafe static void _app_exit_callback()
@@ -176,18 +176,18 @@ internal partial class Module1
         RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
     }
 
-    internal unsafe static void adi(object lockObject)
+    internal unsafe static void SetLockObject(object lockObject)
     {
         LockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(lockObject)).ToPointer();
     }
 
-    internal static object adj()
+    internal static object GetLockObject()
     {
         ValueType handle = GetLockHandleValue();
         return handle == null ? null : ((GCHandle)handle).Target;
     }
 
-    internal unsafe static void adk()
+    internal unsafe static void FreeLockHandle()
     {
         ValueType handle = GetLockHandleValue();
         if (handle != null)

@@ -118,9 +118,10 @@ internal partial class Module1
     internal static bool NeedsInitialization()
     {
         int result;
-        // Initialization is needed when acb() holds and ij is unset, or when acc() holds, il is
-        // unset and native start-up has not begun.
-        if ((acb() && !ij) || (acc() && !il && __native_startup_state == __enative_startup_state.__uninitialized))
+        // Initialization is needed when there are per-process initializers and PerProcessInitialized
+        // is unset, or when there are native initializers, NativeInitialized is unset and native
+        // start-up has not begun.
+        if ((HasPerProcessInitializers() && !PerProcessInitialized) || (HasNativeInitializers() && !NativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized))
         {
             result = 1;
         }
@@ -169,7 +170,7 @@ internal partial class Module1
     internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* self)
     {
         SetGcRootTarget((e*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        ace();
+        InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
@@ -187,14 +188,14 @@ internal partial class Module1
     internal unsafe static int UninitializeDefaultDomain(void* cookie)
     {
         _exit_callback();
-        ij = false;
-        if (iq)
+        PerProcessInitialized = false;
+        if (NativeInitializedByModule)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            iq = false;
+            NativeInitializedByModule = false;
         }
-        il = false;
+        NativeInitialized = false;
         return 0;
     }
 
@@ -206,13 +207,13 @@ internal partial class Module1
         // several fire.
         if (Initialized != 0 && Interlocked.Exchange(ref Uninitialized, 1) == 0)
         {
-            // The last domain to leave, when the count falls to zero, also runs acv's process-wide
-            // teardown.
-            bool lastDomain = Interlocked.Decrement(ref im) == 0;
+            // The last domain to leave, when the count falls to zero, also runs UninitializeProcess's
+            // process-wide teardown.
+            bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
             _app_exit_callback();
             if ((byte)(lastDomain ? 1 : 0) != 0)
             {
-                acv();
+                UninitializeProcess();
             }
         }
     }
@@ -225,11 +226,11 @@ internal partial class Module1
         {
             // Undoes the increment made by Initialize, so the domain count stays balanced when a
             // load fails.
-            bool lastDomain = Interlocked.Decrement(ref im) == 0;
+            bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
             UninitializeAppDomain();
             if ((byte)(lastDomain ? 1 : 0) != 0)
             {
-                acv();
+                UninitializeProcess();
             }
         }
         catch (Exception cleanupException)
@@ -261,10 +262,10 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref im);
+                Interlocked.Increment(ref DomainCount);
                 incremented = true;
             }
-            acs(self);
+            InitializeStages(self);
         }
         catch (Exception loadException)
         {
@@ -353,7 +354,7 @@ internal partial class Module1
     internal static bool IsLockCreated()
     {
         int result;
-        if (adj() == null)
+        if (GetLockObject() == null)
         {
             result = 0;
         }
@@ -373,7 +374,7 @@ internal partial class Module1
         {
             object lockObject = new object();
             LockHandle = null;
-            adi(lockObject);
+            SetLockObject(lockObject);
             LockCount = 0;
         }
         LockCount = LockCount + 1;
@@ -386,7 +387,7 @@ internal partial class Module1
         bool entered = false;
         if (IsLockCreated())
         {
-            Monitor.Enter(adj());
+            Monitor.Enter(GetLockObject());
             entered = true;
         }
         return entered;
@@ -399,7 +400,7 @@ internal partial class Module1
         bool exited = false;
         if (IsLockCreated())
         {
-            Monitor.Exit(adj());
+            Monitor.Exit(GetLockObject());
             exited = true;
         }
         return exited;
@@ -416,11 +417,11 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static void ReleaseLockReference()
     {
-        // The lock is released through adk when the last reference goes.
+        // The lock is released through FreeLockHandle when the last reference goes.
         LockCount = LockCount - 1;
         if (LockCount == 0)
         {
-            adk();
+            FreeLockHandle();
         }
     }
 
@@ -435,9 +436,9 @@ internal partial class Module1
             IntPtr block = Marshal.AllocHGlobal(32 * sizeof(void*));
             // The list head is stored encoded; start and end begin equal, so the list starts
             // empty.
-            iw = (void**)_encode_pointer(block.ToPointer());
-            iy = iw;
-            iv = 32u;
+            __onexitbegin_m = (void**)_encode_pointer(block.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
         return result;
@@ -490,7 +491,7 @@ internal partial class Module1
 
     internal unsafe static void ResetRestaurant(RESTAURANT* self)
     {
-        aee((DATA_STRUCT*)self);
+        ClearDataStruct((DATA_STRUCT*)self);
         *(sbyte*)((nint)self + 464) = 0;
         *(sbyte*)((nint)self + 408) = 0;
         *(sbyte*)((nint)self + 409) = 0;
@@ -576,7 +577,7 @@ internal partial class Module1
             int newCount = (rightLast - rightFirst) / 28;
             if (newCount == 0)
             {
-                agu(self);
+                StringVectorClear(self);
             }
             else
             {
@@ -619,7 +620,7 @@ internal partial class Module1
                         // element.
                         std.s* middle = (std.s*)(oldCount * 28 + sourceFirst);
                         CopyStrings((std.s*)sourceFirst, middle, (std.s*)myFirst);
-                        *(int*)((nint)self + 16) = (int)aii(self, middle, (std.s*)(*(int*)((nint)_Right + 16)), (std.s*)(*(int*)((nint)self + 16)));
+                        *(int*)((nint)self + 16) = (int)StringVectorUninitializedCopy(self, middle, (std.s*)(*(int*)((nint)_Right + 16)), (std.s*)(*(int*)((nint)self + 16)));
                     }
                     else
                     {
@@ -642,7 +643,7 @@ internal partial class Module1
                         uint count = (uint)((*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 28);
                         if (StringVectorAllocate(self, count))
                         {
-                            *(int*)((nint)self + 16) = (int)aii(self, (std.s*)(*(int*)((nint)_Right + 12)), (std.s*)(*(int*)((nint)_Right + 16)), (std.s*)(*(int*)((nint)self + 12)));
+                            *(int*)((nint)self + 16) = (int)StringVectorUninitializedCopy(self, (std.s*)(*(int*)((nint)_Right + 12)), (std.s*)(*(int*)((nint)_Right + 16)), (std.s*)(*(int*)((nint)self + 12)));
                         }
                     }
                 }
@@ -661,7 +662,7 @@ internal partial class Module1
             int newCount = (rightLast - rightFirst) / 2768;
             if (newCount == 0)
             {
-                ahb(self);
+                OrderVectorClear(self);
             }
             else
             {
@@ -677,7 +678,7 @@ internal partial class Module1
                     {
                         do
                         {
-                            aer(item);
+                            DestroyOrder(item);
                             item = (ORDER_CLASS*)((nint)item + 2768);
                         } while ((nint)item != (nint)end);
                     }
@@ -699,7 +700,7 @@ internal partial class Module1
                         int sourceFirst = *(int*)((nint)_Right + 12);
                         ORDER_CLASS* middle = (ORDER_CLASS*)(oldCount * 2768 + sourceFirst);
                         CopyOrders((ORDER_CLASS*)sourceFirst, middle, (ORDER_CLASS*)myFirst);
-                        *(int*)((nint)self + 16) = (int)aik(self, middle, (ORDER_CLASS*)(*(int*)((nint)_Right + 16)), (ORDER_CLASS*)(*(int*)((nint)self + 16)));
+                        *(int*)((nint)self + 16) = (int)OrderVectorUninitializedCopy(self, middle, (ORDER_CLASS*)(*(int*)((nint)_Right + 16)), (ORDER_CLASS*)(*(int*)((nint)self + 16)));
                     }
                     else
                     {
@@ -711,7 +712,7 @@ internal partial class Module1
                             {
                                 do
                                 {
-                                    aer(item);
+                                    DestroyOrder(item);
                                     item = (ORDER_CLASS*)((nint)item + 2768);
                                 } while ((nint)item != (nint)end);
                             }
@@ -720,7 +721,7 @@ internal partial class Module1
                         uint count = (uint)((*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 2768);
                         if (OrderVectorAllocate(self, count))
                         {
-                            *(int*)((nint)self + 16) = (int)aik(self, (ORDER_CLASS*)(*(int*)((nint)_Right + 12)), (ORDER_CLASS*)(*(int*)((nint)_Right + 16)), (ORDER_CLASS*)(*(int*)((nint)self + 12)));
+                            *(int*)((nint)self + 16) = (int)OrderVectorUninitializedCopy(self, (ORDER_CLASS*)(*(int*)((nint)_Right + 12)), (ORDER_CLASS*)(*(int*)((nint)_Right + 16)), (ORDER_CLASS*)(*(int*)((nint)self + 12)));
                         }
                     }
                 }
@@ -828,9 +829,9 @@ internal partial class Module1
         // fits in 32 bits.
         if (153391689u < _Capacity)
         {
-            ahk();
+            WStringVectorTooLong();
         }
-        std.bu* storage = ahm((std.ci*)((nint)self + 8), _Capacity);
+        std.bu* storage = WStringAllocatorAllocate((std.ci*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 28 + (nint)storage);
@@ -872,9 +873,9 @@ internal partial class Module1
         }
         if (153391689u < _Capacity)
         {
-            aho();
+            StringVectorTooLong();
         }
-        std.s* storage = ahp((std.ck*)((nint)self + 8), _Capacity);
+        std.s* storage = StringAllocatorAllocate((std.ck*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 28 + (nint)storage);
@@ -927,7 +928,7 @@ internal partial class Module1
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            aim((LANNOZO_STOK*)first, (LANNOZO_STOK*)(*(int*)((nint)self + 16)), (std.cy*)((nint)self + 8));
+            DestroyStocks((LANNOZO_STOK*)first, (LANNOZO_STOK*)(*(int*)((nint)self + 16)), (std.cy*)((nint)self + 8));
             delete((void*)(*(int*)((nint)self + 12)));
         }
         *(int*)((nint)self + 12) = 0;
@@ -940,7 +941,7 @@ internal partial class Module1
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            ain((ITEMDETAIL*)first, (ITEMDETAIL*)(*(int*)((nint)self + 16)), (std.cz*)((nint)self + 8));
+            DestroyItemDetails((ITEMDETAIL*)first, (ITEMDETAIL*)(*(int*)((nint)self + 16)), (std.cz*)((nint)self + 8));
             delete((void*)(*(int*)((nint)self + 12)));
         }
         *(int*)((nint)self + 12) = 0;
@@ -961,10 +962,10 @@ internal partial class Module1
         // 1551650 * 2768 stays under 2^32, the byte limit for 2768-byte order records.
         if (1551650u < _Capacity)
         {
-            ahv();
+            OrderVectorTooLong();
         }
         // The end of capacity is storage plus _Capacity * 2768 bytes.
-        ORDER_CLASS* storage = ahw((std.co*)((nint)self + 8), _Capacity);
+        ORDER_CLASS* storage = OrderAllocatorAllocate((std.co*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 2768 + (nint)storage);
@@ -978,7 +979,7 @@ internal partial class Module1
         {
             do
             {
-                aer(item);
+                DestroyOrder(item);
                 item = (ORDER_CLASS*)((nint)item + 2768);
             } while ((nint)item != (nint)_Last);
         }
@@ -996,7 +997,7 @@ internal partial class Module1
             {
                 do
                 {
-                    aer(item);
+                    DestroyOrder(item);
                     item = (ORDER_CLASS*)((nint)item + 2768);
                 } while ((nint)item != (nint)end);
             }
@@ -1024,7 +1025,7 @@ internal partial class Module1
             {
                 do
                 {
-                    aet(item);
+                    DestroyRestaurant(item);
                     item = (RESTAURANT*)((nint)item + 472);
                 } while ((nint)item != (nint)end);
             }
@@ -1040,7 +1041,7 @@ internal partial class Module1
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            aio((MENU_STRUCT*)first, (MENU_STRUCT*)(*(int*)((nint)self + 16)), (std.dc*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
+            DestroyMenus((MENU_STRUCT*)first, (MENU_STRUCT*)(*(int*)((nint)self + 16)), (std.dc*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
             delete((void*)(*(int*)((nint)self + 12)));
         }
         *(int*)((nint)self + 12) = 0;
@@ -1053,7 +1054,7 @@ internal partial class Module1
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            aip((STOCK_DEFINITION*)first, (STOCK_DEFINITION*)(*(int*)((nint)self + 16)), (std.dd*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
+            DestroyStockDefinitions((STOCK_DEFINITION*)first, (STOCK_DEFINITION*)(*(int*)((nint)self + 16)), (std.dd*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
             delete((void*)(*(int*)((nint)self + 12)));
         }
         *(int*)((nint)self + 12) = 0;
@@ -1081,7 +1082,7 @@ internal partial class Module1
 
     internal unsafe static void StockVectorDestroyRange(std.bz* self, LANNOZO_STOK* _First, LANNOZO_STOK* _Last)
     {
-        aim(_First, _Last, (std.cy*)((nint)self + 8));
+        DestroyStocks(_First, _Last, (std.cy*)((nint)self + 8));
     }
 
     internal unsafe static void StockAllocatorDeallocate(std.cy* self, LANNOZO_STOK* _Ptr, uint __unnamed001)
@@ -1091,7 +1092,7 @@ internal partial class Module1
 
     internal unsafe static void ItemDetailVectorDestroyRange(std.ca* self, ITEMDETAIL* _First, ITEMDETAIL* _Last)
     {
-        ain(_First, _Last, (std.cz*)((nint)self + 8));
+        DestroyItemDetails(_First, _Last, (std.cz*)((nint)self + 8));
     }
 
     internal unsafe static void ItemDetailAllocatorDeallocate(std.cz* self, ITEMDETAIL* _Ptr, uint __unnamed001)
@@ -1106,7 +1107,7 @@ internal partial class Module1
         {
             do
             {
-                aet(item);
+                DestroyRestaurant(item);
                 item = (RESTAURANT*)((nint)item + 472);
             } while ((nint)item != (nint)_Last);
         }
@@ -1119,7 +1120,7 @@ internal partial class Module1
 
     internal unsafe static void MenuVectorDestroyRange(std.cd* self, MENU_STRUCT* _First, MENU_STRUCT* _Last)
     {
-        aio(_First, _Last, (std.dc*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
+        DestroyMenus(_First, _Last, (std.dc*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static void MenuAllocatorDeallocate(std.dc* self, MENU_STRUCT* _Ptr, uint __unnamed001)
@@ -1129,7 +1130,7 @@ internal partial class Module1
 
     internal unsafe static void StockDefinitionVectorDestroyRange(std.ce* self, STOCK_DEFINITION* _First, STOCK_DEFINITION* _Last)
     {
-        aip(_First, _Last, (std.dd*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
+        DestroyStockDefinitions(_First, _Last, (std.dd*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static void StockDefinitionAllocatorDeallocate(std.dd* self, STOCK_DEFINITION* _Ptr, uint __unnamed001)
@@ -1183,7 +1184,7 @@ internal partial class Module1
             offset = (ORDER_CLASS*)((nint)_Dest - (nint)_First);
             do
             {
-                aix((ORDER_CLASS*)((nint)offset + (nint)item), item);
+                AssignOrder((ORDER_CLASS*)((nint)offset + (nint)item), item);
                 item = (ORDER_CLASS*)((nint)item + 2768);
             } while ((nint)item != (nint)_Last);
         }
@@ -1252,7 +1253,7 @@ internal partial class Module1
             int newCount = (rightLast - rightFirst) / 28;
             if (newCount == 0)
             {
-                afn(self);
+                WStringVectorClear(self);
             }
             else
             {
@@ -1290,7 +1291,7 @@ internal partial class Module1
                         int sourceFirst = *(int*)((nint)_Right + 12);
                         std.bu* middle = (std.bu*)(oldCount * 28 + sourceFirst);
                         CopyWStrings((std.bu*)sourceFirst, middle, (std.bu*)myFirst);
-                        *(int*)((nint)self + 16) = (int)ajt(self, middle, (std.bu*)(*(int*)((nint)_Right + 16)), (std.bu*)(*(int*)((nint)self + 16)));
+                        *(int*)((nint)self + 16) = (int)WStringVectorUninitializedCopy(self, middle, (std.bu*)(*(int*)((nint)_Right + 16)), (std.bu*)(*(int*)((nint)self + 16)));
                     }
                     else
                     {
@@ -1311,7 +1312,7 @@ internal partial class Module1
                         uint count = (uint)((*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 28);
                         if (WStringVectorAllocate(self, count))
                         {
-                            *(int*)((nint)self + 16) = (int)ajt(self, (std.bu*)(*(int*)((nint)_Right + 12)), (std.bu*)(*(int*)((nint)_Right + 16)), (std.bu*)(*(int*)((nint)self + 12)));
+                            *(int*)((nint)self + 16) = (int)WStringVectorUninitializedCopy(self, (std.bu*)(*(int*)((nint)_Right + 12)), (std.bu*)(*(int*)((nint)_Right + 16)), (std.bu*)(*(int*)((nint)self + 12)));
                         }
                     }
                 }
@@ -1335,11 +1336,11 @@ internal partial class Module1
             int rightLast = *(int*)((nint)_Right + 16);
             int rightFirst = *(int*)((nint)_Right + 12);
             // Same assign rule, with a stride of 568 bytes per stock record; the surplus tail is
-            // destroyed by aim instead of a loop.
+            // destroyed by DestroyStocks instead of a loop.
             int newCount = (rightLast - rightFirst) / 568;
             if (newCount == 0)
             {
-                ajj(self);
+                StockVectorClear(self);
             }
             else
             {
@@ -1348,7 +1349,7 @@ internal partial class Module1
                 int oldCount = (myLast - myFirst) / 568;
                 if ((uint)newCount <= (uint)oldCount)
                 {
-                    aim(CopyStocks((LANNOZO_STOK*)rightFirst, (LANNOZO_STOK*)rightLast, (LANNOZO_STOK*)myFirst), (LANNOZO_STOK*)(*(int*)((nint)self + 16)), (std.cy*)((nint)self + 8));
+                    DestroyStocks(CopyStocks((LANNOZO_STOK*)rightFirst, (LANNOZO_STOK*)rightLast, (LANNOZO_STOK*)myFirst), (LANNOZO_STOK*)(*(int*)((nint)self + 16)), (std.cy*)((nint)self + 8));
                     *(int*)((nint)self + 16) = (*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 568 * 568 + *(int*)((nint)self + 12);
                 }
                 else
@@ -1367,19 +1368,19 @@ internal partial class Module1
                         int sourceFirst = *(int*)((nint)_Right + 12);
                         LANNOZO_STOK* middle = (LANNOZO_STOK*)(oldCount * 568 + sourceFirst);
                         CopyStocks((LANNOZO_STOK*)sourceFirst, middle, (LANNOZO_STOK*)myFirst);
-                        *(int*)((nint)self + 16) = (int)ajv(self, middle, (LANNOZO_STOK*)(*(int*)((nint)_Right + 16)), (LANNOZO_STOK*)(*(int*)((nint)self + 16)));
+                        *(int*)((nint)self + 16) = (int)StockVectorUninitializedCopy(self, middle, (LANNOZO_STOK*)(*(int*)((nint)_Right + 16)), (LANNOZO_STOK*)(*(int*)((nint)self + 16)));
                     }
                     else
                     {
                         if (myFirst != 0)
                         {
-                            aim((LANNOZO_STOK*)myFirst, (LANNOZO_STOK*)myLast, (std.cy*)((nint)self + 8));
+                            DestroyStocks((LANNOZO_STOK*)myFirst, (LANNOZO_STOK*)myLast, (std.cy*)((nint)self + 8));
                             delete((void*)(*(int*)((nint)self + 12)));
                         }
                         uint count = (uint)((*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 568);
                         if (StockVectorAllocate(self, count))
                         {
-                            *(int*)((nint)self + 16) = (int)ajv(self, (LANNOZO_STOK*)(*(int*)((nint)_Right + 12)), (LANNOZO_STOK*)(*(int*)((nint)_Right + 16)), (LANNOZO_STOK*)(*(int*)((nint)self + 12)));
+                            *(int*)((nint)self + 16) = (int)StockVectorUninitializedCopy(self, (LANNOZO_STOK*)(*(int*)((nint)_Right + 12)), (LANNOZO_STOK*)(*(int*)((nint)_Right + 16)), (LANNOZO_STOK*)(*(int*)((nint)self + 12)));
                         }
                     }
                 }
@@ -1398,7 +1399,7 @@ internal partial class Module1
             int newCount = (rightLast - rightFirst) / 1336;
             if (newCount == 0)
             {
-                ajl(self);
+                ItemDetailVectorClear(self);
             }
             else
             {
@@ -1407,7 +1408,7 @@ internal partial class Module1
                 int oldCount = (myLast - myFirst) / 1336;
                 if ((uint)newCount <= (uint)oldCount)
                 {
-                    ain(CopyItemDetails((ITEMDETAIL*)rightFirst, (ITEMDETAIL*)rightLast, (ITEMDETAIL*)myFirst), (ITEMDETAIL*)(*(int*)((nint)self + 16)), (std.cz*)((nint)self + 8));
+                    DestroyItemDetails(CopyItemDetails((ITEMDETAIL*)rightFirst, (ITEMDETAIL*)rightLast, (ITEMDETAIL*)myFirst), (ITEMDETAIL*)(*(int*)((nint)self + 16)), (std.cz*)((nint)self + 8));
                     *(int*)((nint)self + 16) = (*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 1336 * 1336 + *(int*)((nint)self + 12);
                 }
                 else
@@ -1426,19 +1427,19 @@ internal partial class Module1
                         int sourceFirst = *(int*)((nint)_Right + 12);
                         ITEMDETAIL* middle = (ITEMDETAIL*)(oldCount * 1336 + sourceFirst);
                         CopyItemDetails((ITEMDETAIL*)sourceFirst, middle, (ITEMDETAIL*)myFirst);
-                        *(int*)((nint)self + 16) = (int)ajx(self, middle, (ITEMDETAIL*)(*(int*)((nint)_Right + 16)), (ITEMDETAIL*)(*(int*)((nint)self + 16)));
+                        *(int*)((nint)self + 16) = (int)ItemDetailVectorUninitializedCopy(self, middle, (ITEMDETAIL*)(*(int*)((nint)_Right + 16)), (ITEMDETAIL*)(*(int*)((nint)self + 16)));
                     }
                     else
                     {
                         if (myFirst != 0)
                         {
-                            ain((ITEMDETAIL*)myFirst, (ITEMDETAIL*)myLast, (std.cz*)((nint)self + 8));
+                            DestroyItemDetails((ITEMDETAIL*)myFirst, (ITEMDETAIL*)myLast, (std.cz*)((nint)self + 8));
                             delete((void*)(*(int*)((nint)self + 12)));
                         }
                         uint count = (uint)((*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 1336);
                         if (ItemDetailVectorAllocate(self, count))
                         {
-                            *(int*)((nint)self + 16) = (int)ajx(self, (ITEMDETAIL*)(*(int*)((nint)_Right + 12)), (ITEMDETAIL*)(*(int*)((nint)_Right + 16)), (ITEMDETAIL*)(*(int*)((nint)self + 12)));
+                            *(int*)((nint)self + 16) = (int)ItemDetailVectorUninitializedCopy(self, (ITEMDETAIL*)(*(int*)((nint)_Right + 12)), (ITEMDETAIL*)(*(int*)((nint)_Right + 16)), (ITEMDETAIL*)(*(int*)((nint)self + 12)));
                         }
                     }
                 }
@@ -1451,7 +1452,7 @@ internal partial class Module1
     {
         if (_Ptr != null)
         {
-            ajy(_Ptr, _Val);
+            CopyConstructOrder(_Ptr, _Val);
         }
     }
 
@@ -1468,9 +1469,9 @@ internal partial class Module1
         // 7561562 * 568 stays under 2^32, the byte limit for 568-byte stock records.
         if (7561562u < _Capacity)
         {
-            ajo();
+            StockVectorTooLong();
         }
-        LANNOZO_STOK* storage = ajp((std.cy*)((nint)self + 8), _Capacity);
+        LANNOZO_STOK* storage = StockAllocatorAllocate((std.cy*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 568 + (nint)storage);
@@ -1490,9 +1491,9 @@ internal partial class Module1
         // 3214795 * 1336 stays under 2^32, the byte limit for 1336-byte item-detail records.
         if (3214795u < _Capacity)
         {
-            ajr();
+            ItemDetailVectorTooLong();
         }
-        ITEMDETAIL* storage = ajs((std.cz*)((nint)self + 8), _Capacity);
+        ITEMDETAIL* storage = ItemDetailAllocatorAllocate((std.cz*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 1336 + (nint)storage);
@@ -1725,7 +1726,7 @@ internal partial class Module1
     {
         if (_Ptr != null)
         {
-            alc(_Ptr, _Val);
+            CopyConstructStock(_Ptr, _Val);
         }
     }
 
@@ -1733,7 +1734,7 @@ internal partial class Module1
     {
         if (_Ptr != null)
         {
-            ald(_Ptr, _Val);
+            CopyConstructItemDetail(_Ptr, _Val);
         }
     }
 
@@ -1842,7 +1843,7 @@ internal partial class Module1
             do
             {
                 item = (ORDER_CLASS*)((nint)item - 2768);
-                aix((ORDER_CLASS*)((nint)offset + (nint)item), item);
+                AssignOrder((ORDER_CLASS*)((nint)offset + (nint)item), item);
             } while ((nint)item != (nint)_First);
         }
         return result;
@@ -1963,7 +1964,7 @@ internal partial class Module1
             offset = (RESTAURANT*)((nint)_Dest - (nint)_First);
             do
             {
-                afh((RESTAURANT*)((nint)offset + (nint)item), item);
+                AssignRestaurant((RESTAURANT*)((nint)offset + (nint)item), item);
                 item = (RESTAURANT*)((nint)item + 472);
             } while ((nint)item != (nint)_Last);
         }
@@ -1981,7 +1982,7 @@ internal partial class Module1
             do
             {
                 item = (RESTAURANT*)((nint)item - 472);
-                afh((RESTAURANT*)((nint)offset + (nint)item), item);
+                AssignRestaurant((RESTAURANT*)((nint)offset + (nint)item), item);
             } while ((nint)item != (nint)_First);
         }
         return result;
@@ -1991,7 +1992,7 @@ internal partial class Module1
     {
         if (_Ptr != null)
         {
-            aef(_Ptr, _Val);
+            CopyConstructRestaurant(_Ptr, _Val);
         }
     }
 
@@ -2193,7 +2194,7 @@ internal partial class Module1
     {
         if (_Ptr != null)
         {
-            aoz(_Ptr, _Val);
+            CopyConstructStockDefinition(_Ptr, _Val);
         }
     }
 
@@ -2330,13 +2331,13 @@ internal partial class Module1
     internal unsafe static int SetupPrintRegions(HTTP_ENGINE* self)
     {
         // Seven print regions 400 bytes apart, at offsets 1372 to 3772.
-        ars(self, (PRINT_REGION_SRTUCT*)((nint)self + 1372));
-        ars(self, (PRINT_REGION_SRTUCT*)((nint)self + 1772));
-        ars(self, (PRINT_REGION_SRTUCT*)((nint)self + 2172));
-        ars(self, (PRINT_REGION_SRTUCT*)((nint)self + 2572));
-        ars(self, (PRINT_REGION_SRTUCT*)((nint)self + 2972));
-        ars(self, (PRINT_REGION_SRTUCT*)((nint)self + 3372));
-        ars(self, (PRINT_REGION_SRTUCT*)((nint)self + 3772));
+        SetupPrintRegion(self, (PRINT_REGION_SRTUCT*)((nint)self + 1372));
+        SetupPrintRegion(self, (PRINT_REGION_SRTUCT*)((nint)self + 1772));
+        SetupPrintRegion(self, (PRINT_REGION_SRTUCT*)((nint)self + 2172));
+        SetupPrintRegion(self, (PRINT_REGION_SRTUCT*)((nint)self + 2572));
+        SetupPrintRegion(self, (PRINT_REGION_SRTUCT*)((nint)self + 2972));
+        SetupPrintRegion(self, (PRINT_REGION_SRTUCT*)((nint)self + 3372));
+        SetupPrintRegion(self, (PRINT_REGION_SRTUCT*)((nint)self + 3772));
         return 1;
     }
 
@@ -2361,8 +2362,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Processes each restaurant in turn, pausing one second after each, then calls asr once at the
-    /// end; it returns the number processed.
+    /// Processes each restaurant in turn, pausing one second after each, then calls CloseSession
+    /// once at the end; it returns the number processed.
     /// </summary>
     internal unsafe static int SyncRestaurants(HTTP_ENGINE* self)
     {
@@ -2385,7 +2386,7 @@ internal partial class Module1
                 {
                     _invalid_parameter_noinfo();
                 }
-                ast(self, (RESTAURANT*)(*(int*)((nint)current + 12) + offset));
+                PostRestaurant(self, (RESTAURANT*)(*(int*)((nint)current + 12) + offset));
                 Sleep(1000u);
                 processed = processed + 1;
                 index = index + 1u;
@@ -2393,7 +2394,7 @@ internal partial class Module1
                 restaurants = (std.cc*)((nint)self + 7276);
             } while (index < (uint)((*(int*)((nint)restaurants + 16) - *(int*)((nint)restaurants + 12)) / 472));
         }
-        asr(self);
+        CloseSession(self);
         return processed;
     }
 
@@ -2428,7 +2429,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same per-restaurant loop as SyncRestaurants, but calls atb and has no final step.
+    /// Same per-restaurant loop as SyncRestaurants, but calls GetWaitingOrders and has no final step.
     /// </summary>
     internal unsafe static int RefreshRestaurants(HTTP_ENGINE* self)
     {
@@ -2449,7 +2450,7 @@ internal partial class Module1
                 {
                     _invalid_parameter_noinfo();
                 }
-                atb(self, (RESTAURANT*)(*(int*)((nint)current + 12) + offset));
+                GetWaitingOrders(self, (RESTAURANT*)(*(int*)((nint)current + 12) + offset));
                 Sleep(1000u);
                 processed = processed + 1;
                 index = index + 1u;
@@ -2481,43 +2482,43 @@ internal partial class Module1
     {
         if (_Ptr != null)
         {
-            auf(_Ptr, _Val);
+            CopyConstructMenu(_Ptr, _Val);
         }
     }
 
     /// <summary>
-    /// The client sub-record at offset 984 is passed to anw, anu and ant only when anv returns 0.
-    /// Each of the five save steps that returns more than 0 adds one, so the result runs from 0 to
-    /// 5.
+    /// The client sub-record at offset 984 is passed to PostClient, PostAddress and PostPhone only
+    /// when FindClient returns 0. Each of the five save steps that returns more than 0 adds one, so
+    /// the result runs from 0 to 5.
     /// </summary>
     internal unsafe static int SaveOrder(HTTP_ENGINE* self, ORDER_CLASS* order)
     {
         int saved;
         ORDER_CLASS* client = (ORDER_CLASS*)((nint)order + 984);
-        if (anv(self, (CLIENT*)client) == 0)
+        if (FindClient(self, (CLIENT*)client) == 0)
         {
-            anw(self, (CLIENT*)client);
-            anu(self, (CLIENT*)client);
-            ant(self, (CLIENT*)client);
+            PostClient(self, (CLIENT*)client);
+            PostAddress(self, (CLIENT*)client);
+            PostPhone(self, (CLIENT*)client);
         }
         saved = 0;
-        if (aqw(self, order) > 0)
+        if (PostOrder(self, order) > 0)
         {
             saved = 1;
         }
-        if (aqv(self, order) > 0)
+        if (PostItems(self, order) > 0)
         {
             saved = saved + 1;
         }
-        if (aqx(self, order) > 0)
+        if (PostPayment(self, order) > 0)
         {
             saved = saved + 1;
         }
-        if (app(self, order) > 0)
+        if (PostNote(self, order) > 0)
         {
             saved = saved + 1;
         }
-        if (apk(self, order) > 0)
+        if (PostState(self, order) > 0)
         {
             saved = saved + 1;
         }
@@ -2614,8 +2615,8 @@ internal partial class Module1
         StringClear((std.s*)((nint)self + 880));
         StringClear((std.s*)((nint)self + 852));
         // Empties the string vector at offset 908 and resets the client record at 984.
-        agu((std.bx*)((nint)self + 908));
-        awy((CLIENT*)((nint)self + 984));
+        StringVectorClear((std.bx*)((nint)self + 908));
+        ResetClient((CLIENT*)((nint)self + 984));
         *(long*)((nint)self + 2344) = 0L;
         *(sbyte*)((nint)self + 2336) = 0;
         StringClear((std.s*)((nint)self + 2488));

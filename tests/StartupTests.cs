@@ -64,23 +64,23 @@ public unsafe class StartupTests : IDisposable
         Assert.True(Module1.IsDefaultDomain);
         Assert.All(new[] { Module1.InitializedVtables, Module1.InitializedNative, Module1.InitializedPerProcess, Module1.InitializedPerAppDomain },
             state => Assert.Equal(b.Progress.State.Finished, state));
-        Assert.True(Module1.iv != 0u && Module1.__exit_list_size_app_domain != 0u);
+        Assert.True(Module1.__exit_list_size != 0u && Module1.__exit_list_size_app_domain != 0u);
         Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
     }
 
     [Fact]
     public void AFailingInitializerReportsItsStageAndKeepsTheDomainCount()
     {
-        int domains = Module1.im;
+        int domains = Module1.DomainCount;
 
         var error = Assert.Throws<b.ModuleLoadException>(() => Load((IntPtr)(delegate*<void>)&Fail));
 
         Assert.Equal("The C++ module failed to load during appdomain initialization.\n", error.Message);
         Assert.Equal("initializer failed", error.InnerException.Message);
-        Assert.Equal(domains, Module1.im);
+        Assert.Equal(domains, Module1.DomainCount);
         Assert.Equal(0, Module1.Initialized);
         // The cleanup undid the start: the exit lists are gone and native start-up may run again.
-        Assert.Equal(0u, Module1.iv);
+        Assert.Equal(0u, Module1.__exit_list_size);
         Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
     }
 
@@ -101,7 +101,7 @@ public unsafe class StartupTests : IDisposable
         Assert.Equal(42, Calls.Count);
         Assert.Equal(new[] { "second", "first" }, Calls.GetRange(40, 2));
         Assert.Equal(0u, Module1.__exit_list_size_app_domain);
-        Assert.False(Module1.ij || Module1.il);
+        Assert.False(Module1.PerProcessInitialized || Module1.NativeInitialized);
     }
 
     [Fact]
