@@ -18,7 +18,7 @@ internal partial class Module1
             }
         }
         // INTERNET_SERVICE_HTTP
-        void* connection = InternetConnectA((void*)*(int*)((nint)self + 8), StringCStr((std.s*)((nint)self + 12)), *(ushort*)self, null, null, 3u, 0u, 0u);
+        void* connection = InternetConnectA((void*)*(int*)((nint)self + 8), StringCStr((std.@string*)((nint)self + 12)), *(ushort*)self, null, null, 3u, 0u, 0u);
         if (connection == null)
         {
             return 0;
@@ -59,7 +59,7 @@ internal partial class Module1
     internal unsafe static string Escape(void* record, int offset)
     {
         var escaped = new StringBuilder();
-        for (byte* c = (byte*)StringCStr((std.s*)((nint)record + offset)); *c != 0; c++)
+        for (byte* c = (byte*)StringCStr((std.@string*)((nint)record + offset)); *c != 0; c++)
         {
             if ((*c >= 'a' && *c <= 'z') || (*c >= 'A' && *c <= 'Z') || (*c >= '0' && *c <= '9') || *c == '-' || *c == '_' || *c == '.' || *c == '~')
             {
@@ -132,7 +132,7 @@ internal partial class Module1
     internal unsafe static int PostItems(HTTP_ENGINE* self, ORDER_CLASS* o)
     {
         int saved = 0;
-        std.bx* items = (std.bx*)((nint)o + 908);
+        std.vector_string* items = (std.vector_string*)((nint)o + 908);
         for (int item = *(int*)((nint)items + 12); item != *(int*)((nint)items + 16); item += 28)
         {
             saved += SendRequest(self, "POST", "/items", "order=" + *(long*)((nint)o + 776) + "&item=" + Escape((void*)item, 0));

@@ -23,7 +23,7 @@ internal partial class Module1
     {
         foreach (int offset in offsets)
         {
-            StringConstruct((std.s*)((nint)self + offset), (std.s*)((nint)source + offset));
+            StringConstruct((std.@string*)((nint)self + offset), (std.@string*)((nint)source + offset));
         }
     }
 
@@ -31,7 +31,7 @@ internal partial class Module1
     {
         foreach (int offset in offsets)
         {
-            StringAssign((std.s*)((nint)self + offset), (std.s*)((nint)source + offset));
+            StringAssign((std.@string*)((nint)self + offset), (std.@string*)((nint)source + offset));
         }
     }
 
@@ -39,7 +39,7 @@ internal partial class Module1
     {
         foreach (int offset in offsets)
         {
-            StringDestroy((std.s*)((nint)self + offset));
+            StringDestroy((std.@string*)((nint)self + offset));
         }
     }
 
@@ -56,7 +56,7 @@ internal partial class Module1
     {
         foreach (int offset in DataStructStrings)
         {
-            StringClear((std.s*)((nint)self + offset));
+            StringClear((std.@string*)((nint)self + offset));
         }
     }
 
@@ -86,10 +86,10 @@ internal partial class Module1
 
     internal unsafe static ORDER_CLASS* CopyConstructOrder(ORDER_CLASS* self, ORDER_CLASS* source)
     {
-        StringConstruct((std.s*)((nint)self + 188), (std.s*)((nint)source + 188));
+        StringConstruct((std.@string*)((nint)self + 188), (std.@string*)((nint)source + 188));
         ConstructStrings(self, source, OrderStrings);
         ConstructStrings((void*)((nint)self + 984), (void*)((nint)source + 984), ClientStrings);
-        WStringConstruct((std.bu*)((nint)self + 2552), (std.bu*)((nint)source + 2552));
+        WStringConstruct((std.wstring*)((nint)self + 2552), (std.wstring*)((nint)source + 2552));
         // The string vector at 908 starts empty: no storage.
         *(int*)((nint)self + 920) = 0;
         *(int*)((nint)self + 924) = 0;
@@ -99,11 +99,11 @@ internal partial class Module1
 
     internal unsafe static ORDER_CLASS* AssignOrder(ORDER_CLASS* self, ORDER_CLASS* source)
     {
-        StringAssign((std.s*)((nint)self + 188), (std.s*)((nint)source + 188));
+        StringAssign((std.@string*)((nint)self + 188), (std.@string*)((nint)source + 188));
         AssignStrings(self, source, OrderStrings);
-        StringVectorAssign((std.bx*)((nint)self + 908), (std.bx*)((nint)source + 908));
+        StringVectorAssign((std.vector_string*)((nint)self + 908), (std.vector_string*)((nint)source + 908));
         AssignClient((CLIENT*)((nint)self + 984), (CLIENT*)((nint)source + 984));
-        WStringAssign((std.bu*)((nint)self + 2552), (std.bu*)((nint)source + 2552));
+        WStringAssign((std.wstring*)((nint)self + 2552), (std.wstring*)((nint)source + 2552));
         CopyPlainBytes(self, source, 0, 188);
         CopyPlainBytes(self, source, 216, 796);
         CopyPlainBytes(self, source, 932, 984);
@@ -119,8 +119,8 @@ internal partial class Module1
         DestroyTime((ZAMAN*)self);
         DestroyStrings(self, OrderStrings);
         DestroyStrings((void*)((nint)self + 984), ClientStrings);
-        WStringDestroy((std.bu*)((nint)self + 2552));
-        StringVectorTidy((std.bx*)((nint)self + 908));
+        WStringDestroy((std.wstring*)((nint)self + 2552));
+        StringVectorTidy((std.vector_string*)((nint)self + 908));
     }
 
     internal unsafe static void ResetClient(CLIENT* self)
@@ -130,7 +130,7 @@ internal partial class Module1
         *(long*)((nint)self + 72) = 0L;
         foreach (int offset in ClientStrings)
         {
-            StringClear((std.s*)((nint)self + offset));
+            StringClear((std.@string*)((nint)self + offset));
         }
         wmemset((char*)((nint)self + 108), '\0', 80u);
         wmemset((char*)((nint)self + 324), '\0', 256u);

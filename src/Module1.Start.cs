@@ -17,13 +17,13 @@ internal partial class Module1
 
     internal unsafe static void DestroyEngine()
     {
-        RestaurantVectorTidy((std.cc*)((nint)Engine + 7276));
+        RestaurantVectorTidy((std.vector_RESTAURANT*)((nint)Engine + 7276));
         delete(Engine);
         Engine = null;
     }
 
     // Appends managed text to a std::string.
-    internal unsafe static void AppendText(std.s* self, string text)
+    internal unsafe static void AppendText(std.@string* self, string text)
     {
         fixed (byte* bytes = Text(text))
         {
@@ -40,14 +40,14 @@ internal partial class Module1
         }
         PerAppDomainInitializers = new void*[] { (delegate*<void>)&CreateEngine };
         int gcRoot;
-        b.LanguageSupport* languageSupport = (b.LanguageSupport*)&gcRoot;
+        CrtImplementationDetails.LanguageSupport* languageSupport = (CrtImplementationDetails.LanguageSupport*)&gcRoot;
         ConstructLanguageSupport(languageSupport);
         Initialize(languageSupport);
         DestroyLanguageSupport(languageSupport);
 
         // The connection points at the service: host and port, the secure flag only for https.
         var url = new Uri(args[0]);
-        AppendText((std.s*)((nint)Engine + 12), url.Host);
+        AppendText((std.@string*)((nint)Engine + 12), url.Host);
         *(short*)Engine = (short)url.Port;
         if (url.Scheme != Uri.UriSchemeHttps)
         {
@@ -55,7 +55,7 @@ internal partial class Module1
         }
 
         // The restaurant vector at 7276, one record per ID:NAME.
-        std.cc* restaurants = (std.cc*)((nint)Engine + 7276);
+        std.vector_RESTAURANT* restaurants = (std.vector_RESTAURANT*)((nint)Engine + 7276);
         int first = (int)@new((uint)(args.Length - 1) * 472u);
         *(int*)((nint)restaurants + 12) = first;
         *(int*)((nint)restaurants + 16) = first + (args.Length - 1) * 472;
@@ -63,8 +63,8 @@ internal partial class Module1
         for (uint i = 0u; i < RestaurantVectorSize(restaurants); i++)
         {
             string[] restaurant = args[i + 1].Split(new[] { ':' }, 2);
-            AppendText((std.s*)RestaurantVectorAt(restaurants, i), restaurant[0]);
-            AppendText((std.s*)((nint)RestaurantVectorAt(restaurants, i) + 28), restaurant.Length > 1 ? restaurant[1] : "");
+            AppendText((std.@string*)RestaurantVectorAt(restaurants, i), restaurant[0]);
+            AppendText((std.@string*)((nint)RestaurantVectorAt(restaurants, i) + 28), restaurant.Length > 1 ? restaurant[1] : "");
         }
 
         SyncRestaurants(Engine);
@@ -72,7 +72,7 @@ internal partial class Module1
         for (uint i = 0u; i < RestaurantVectorSize(restaurants); i++)
         {
             RESTAURANT* r = RestaurantVectorAt(restaurants, i);
-            Console.WriteLine(new string(StringCStr((std.s*)r)) + " " + new string(StringCStr((std.s*)((nint)r + 28))) + ": " + *(int*)((nint)r + 412) + " orders waiting");
+            Console.WriteLine(new string(StringCStr((std.@string*)r)) + " " + new string(StringCStr((std.@string*)((nint)r + 28))) + ": " + *(int*)((nint)r + 412) + " orders waiting");
         }
         return 0;
     }

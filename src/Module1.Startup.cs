@@ -95,29 +95,29 @@ internal partial class Module1
     }
 
     // LanguageSupport::_Initialize: each stage first sets the text that a failure reports.
-    internal unsafe static void InitializeStages(b.LanguageSupport* self)
+    internal unsafe static void InitializeStages(CrtImplementationDetails.LanguageSupport* self)
     {
         IsDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
-        SetGcRootTarget((e*)self, "The C++ module failed to load during vtable initialization.\n");
-        InitializedVtables = b.Progress.State.Started;
-        InitializedVtables = b.Progress.State.Finished;
+        SetGcRootTarget((gcroot*)self, "The C++ module failed to load during vtable initialization.\n");
+        InitializedVtables = CrtImplementationDetails.Progress.State.Started;
+        InitializedVtables = CrtImplementationDetails.Progress.State.Finished;
         if (!IsDefaultDomain && NeedsInitialization())
         {
             InitializeDefaultAppDomain(self);
         }
-        SetGcRootTarget((e*)self, "The C++ module failed to load during native initialization.\n");
-        InitializedNative = b.Progress.State.Started;
+        SetGcRootTarget((gcroot*)self, "The C++ module failed to load during native initialization.\n");
+        InitializedNative = CrtImplementationDetails.Progress.State.Started;
         InitializeNativeOnce();
-        InitializedNative = b.Progress.State.Finished;
-        SetGcRootTarget((e*)self, "The C++ module failed to load during process initialization.\n");
-        InitializedPerProcess = b.Progress.State.Started;
+        InitializedNative = CrtImplementationDetails.Progress.State.Finished;
+        SetGcRootTarget((gcroot*)self, "The C++ module failed to load during process initialization.\n");
+        InitializedPerProcess = CrtImplementationDetails.Progress.State.Started;
         InitializePerProcessOnce();
-        InitializedPerProcess = b.Progress.State.Finished;
-        SetGcRootTarget((e*)self, "The C++ module failed to load during appdomain initialization.\n");
-        InitializedPerAppDomain = b.Progress.State.Started;
+        InitializedPerProcess = CrtImplementationDetails.Progress.State.Finished;
+        SetGcRootTarget((gcroot*)self, "The C++ module failed to load during appdomain initialization.\n");
+        InitializedPerAppDomain = CrtImplementationDetails.Progress.State.Started;
         _initatexit_app_domain();
         RunInitializers(PerAppDomainInitializers);
-        InitializedPerAppDomain = b.Progress.State.Finished;
+        InitializedPerAppDomain = CrtImplementationDetails.Progress.State.Finished;
         Initialized = 1;
         InitializeUninitializer(self);
     }

@@ -12,22 +12,22 @@ internal partial class Module1
     internal static int Uninitialized;
 
     [FixedAddressValueType]
-    internal static b.Progress.State InitializedVtables;
+    internal static CrtImplementationDetails.Progress.State InitializedVtables;
 
     [FixedAddressValueType]
     internal static bool IsDefaultDomain;
 
     [FixedAddressValueType]
-    internal static b.Progress.State InitializedNative;
+    internal static CrtImplementationDetails.Progress.State InitializedNative;
 
     [FixedAddressValueType]
     internal static int Initialized;
 
     [FixedAddressValueType]
-    internal static b.Progress.State InitializedPerProcess;
+    internal static CrtImplementationDetails.Progress.State InitializedPerProcess;
 
     [FixedAddressValueType]
-    internal static b.Progress.State InitializedPerAppDomain;
+    internal static CrtImplementationDetails.Progress.State InitializedPerAppDomain;
 
     [FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
@@ -149,34 +149,34 @@ internal partial class Module1
 
     internal static void ResetInitializedPerProcess()
     {
-        InitializedPerProcess = b.Progress.State.NotStarted;
+        InitializedPerProcess = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetInitializedNative()
     {
-        InitializedNative = b.Progress.State.NotStarted;
+        InitializedNative = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetInitializedPerAppDomain()
     {
-        InitializedPerAppDomain = b.Progress.State.NotStarted;
+        InitializedPerAppDomain = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetInitializedVtables()
     {
-        InitializedVtables = b.Progress.State.NotStarted;
+        InitializedVtables = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
-    internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* self)
+    internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* self)
     {
-        SetGcRootTarget((e*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetGcRootTarget((gcroot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void InitializeUninitializer(b.LanguageSupport* self)
+    internal unsafe static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* self)
     {
-        SetGcRootTarget((e*)self, "The C++ module failed to load during registration for the unload events.\n");
+        SetGcRootTarget((gcroot*)self, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
 
@@ -220,7 +220,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal unsafe static void Cleanup(b.LanguageSupport* self, Exception innerException)
+    internal unsafe static void Cleanup(CrtImplementationDetails.LanguageSupport* self, Exception innerException)
     {
         try
         {
@@ -247,13 +247,13 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal unsafe static void Initialize(b.LanguageSupport* self)
+    internal unsafe static void Initialize(CrtImplementationDetails.LanguageSupport* self)
     {
         bool incremented = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetGcRootTarget((e*)self, "The C++ module failed to load.\n");
+            SetGcRootTarget((gcroot*)self, "The C++ module failed to load.\n");
             // The increment sits in a finally block of a constrained region, so a thread abort
             // cannot split it from setting the flag.
             RuntimeHelpers.PrepareConstrainedRegions();
@@ -277,7 +277,7 @@ internal partial class Module1
             }
             // The GC-root text holds the message for the stage that failed; each stage updates it
             // before it runs.
-            ThrowModuleLoadException(GetGcRootTarget((e*)self), loadException);
+            ThrowModuleLoadException(GetGcRootTarget((gcroot*)self), loadException);
         }
         catch
         {
@@ -285,23 +285,23 @@ internal partial class Module1
             {
                 Cleanup(self, null);
             }
-            ThrowModuleLoadException(GetGcRootTarget((e*)self), (Exception)null);
+            ThrowModuleLoadException(GetGcRootTarget((gcroot*)self), (Exception)null);
         }
     }
 
-    internal unsafe static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* self)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
     {
-        ConstructGcRoot((e*)self);
+        ConstructGcRoot((gcroot*)self);
         return self;
     }
 
-    internal unsafe static void DestroyLanguageSupport(b.LanguageSupport* self)
+    internal unsafe static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
     {
-        DestroyGcRoot((e*)self);
+        DestroyGcRoot((gcroot*)self);
     }
 
     [DebuggerStepThrough]
-    internal unsafe static e* ConstructGcRoot(e* self)
+    internal unsafe static gcroot* ConstructGcRoot(gcroot* self)
     {
         // The handle value is kept as a 32-bit integer in the first word, so this layout only
         // works in a 32-bit process.
@@ -311,7 +311,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void DestroyGcRoot(e* self)
+    internal unsafe static void DestroyGcRoot(gcroot* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -321,7 +321,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static e* SetGcRootTarget(e* self, string text)
+    internal unsafe static gcroot* SetGcRootTarget(gcroot* self, string text)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -331,7 +331,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static string GetGcRootTarget(e* self)
+    internal unsafe static string GetGcRootTarget(gcroot* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -461,11 +461,11 @@ internal partial class Module1
     internal unsafe static sbyte* GetLogicErrorMessage(std.logic_error* self)
     {
         // The message string lives at offset 12 of the logic_error object.
-        return StringCStr((std.s*)((nint)self + 12));
+        return StringCStr((std.@string*)((nint)self + 12));
     }
 
     [SpecialName]
-    internal unsafe static std.w* AsStream(std.w* self, std.w* other)
+    internal unsafe static std.stringstream* AsStream(std.stringstream* self, std.stringstream* other)
     {
         return self;
     }
@@ -473,7 +473,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]
@@ -499,11 +499,11 @@ internal partial class Module1
         *(long*)((nint)self + 184) = 0L;
         *(long*)((nint)self + 176) = 0L;
         *(long*)((nint)self + 168) = 0L;
-        StringClear((std.s*)((nint)self + 192));
-        StringClear((std.s*)((nint)self + 380));
-        StringClear((std.s*)((nint)self + 304));
-        StringClear((std.s*)((nint)self + 248));
-        StringClear((std.s*)((nint)self + 276));
+        StringClear((std.@string*)((nint)self + 192));
+        StringClear((std.@string*)((nint)self + 380));
+        StringClear((std.@string*)((nint)self + 304));
+        StringClear((std.@string*)((nint)self + 248));
+        StringClear((std.@string*)((nint)self + 276));
         *(int*)((nint)self + 416) = -100;
         *(int*)((nint)self + 424) = -100;
         *(int*)((nint)self + 420) = -100;
@@ -528,12 +528,12 @@ internal partial class Module1
 
     internal unsafe static DATA_STRUCT* AssignDataStruct(DATA_STRUCT* self, DATA_STRUCT* source)
     {
-        StringAssign((std.s*)self, (std.s*)source);
-        StringAssign((std.s*)((nint)self + 28), (std.s*)((nint)source + 28));
-        StringAssign((std.s*)((nint)self + 56), (std.s*)((nint)source + 56));
-        StringAssign((std.s*)((nint)self + 84), (std.s*)((nint)source + 84));
-        StringAssign((std.s*)((nint)self + 112), (std.s*)((nint)source + 112));
-        StringAssign((std.s*)((nint)self + 140), (std.s*)((nint)source + 140));
+        StringAssign((std.@string*)self, (std.@string*)source);
+        StringAssign((std.@string*)((nint)self + 28), (std.@string*)((nint)source + 28));
+        StringAssign((std.@string*)((nint)self + 56), (std.@string*)((nint)source + 56));
+        StringAssign((std.@string*)((nint)self + 84), (std.@string*)((nint)source + 84));
+        StringAssign((std.@string*)((nint)self + 112), (std.@string*)((nint)source + 112));
+        StringAssign((std.@string*)((nint)self + 140), (std.@string*)((nint)source + 140));
         return self;
     }
 
@@ -546,14 +546,14 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static uint WStringVectorSize(std.bw* self)
+    internal unsafe static uint WStringVectorSize(std.vector_wstring* self)
     {
         // Element count is (last - first) / 28, read from the first and last words at offsets 12
         // and 16. Example: a span of 84 bytes holds 3 strings.
         return (uint)((*(int*)((nint)self + 16) - *(int*)((nint)self + 12)) / 28);
     }
 
-    internal unsafe static std.bu* WStringVectorAt(std.bw* self, uint _Pos)
+    internal unsafe static std.wstring* WStringVectorAt(std.vector_wstring* self, uint _Pos)
     {
         // Any position at or past the size calls _invalid_parameter_noinfo; the pointer is still
         // computed and returned after that call.
@@ -561,10 +561,10 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (std.bu*)((int)(_Pos * 28u) + *(int*)((nint)self + 12));
+        return (std.wstring*)((int)(_Pos * 28u) + *(int*)((nint)self + 12));
     }
 
-    internal unsafe static std.bx* StringVectorAssign(std.bx* self, std.bx* _Right)
+    internal unsafe static std.vector_string* StringVectorAssign(std.vector_string* self, std.vector_string* _Right)
     {
         if ((nint)self != (nint)_Right)
         {
@@ -588,15 +588,15 @@ internal partial class Module1
                 {
                     // CopyStrings returns the end of the copied run; everything from there to the
                     // old last element is surplus and is destroyed next.
-                    std.s* copyEnd = CopyStrings((std.s*)rightFirst, (std.s*)rightLast, (std.s*)myFirst);
-                    std.s* end = (std.s*)(*(int*)((nint)self + 16));
-                    std.s* item = copyEnd;
+                    std.@string* copyEnd = CopyStrings((std.@string*)rightFirst, (std.@string*)rightLast, (std.@string*)myFirst);
+                    std.@string* end = (std.@string*)(*(int*)((nint)self + 16));
+                    std.@string* item = copyEnd;
                     if ((nint)copyEnd != (nint)end)
                     {
                         do
                         {
                             StringDestroy(item);
-                            item = (std.s*)((nint)item + 28);
+                            item = (std.@string*)((nint)item + 28);
                         } while ((nint)item != (nint)end);
                     }
                     *(int*)((nint)self + 16) = (*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 28 * 28 + *(int*)((nint)self + 12);
@@ -618,9 +618,9 @@ internal partial class Module1
                         // middle marks where assignment over live elements stops; source elements
                         // from middle onward are constructed into raw slots past the old last
                         // element.
-                        std.s* middle = (std.s*)(oldCount * 28 + sourceFirst);
-                        CopyStrings((std.s*)sourceFirst, middle, (std.s*)myFirst);
-                        *(int*)((nint)self + 16) = (int)StringVectorUninitializedCopy(self, middle, (std.s*)(*(int*)((nint)_Right + 16)), (std.s*)(*(int*)((nint)self + 16)));
+                        std.@string* middle = (std.@string*)(oldCount * 28 + sourceFirst);
+                        CopyStrings((std.@string*)sourceFirst, middle, (std.@string*)myFirst);
+                        *(int*)((nint)self + 16) = (int)StringVectorUninitializedCopy(self, middle, (std.@string*)(*(int*)((nint)_Right + 16)), (std.@string*)(*(int*)((nint)self + 16)));
                     }
                     else
                     {
@@ -628,14 +628,14 @@ internal partial class Module1
                         // the old contents are gone even if allocation then fails.
                         if (myFirst != 0)
                         {
-                            std.s* end = (std.s*)myLast;
-                            std.s* item = (std.s*)myFirst;
+                            std.@string* end = (std.@string*)myLast;
+                            std.@string* item = (std.@string*)myFirst;
                             if ((nint)item != (nint)end)
                             {
                                 do
                                 {
                                     StringDestroy(item);
-                                    item = (std.s*)((nint)item + 28);
+                                    item = (std.@string*)((nint)item + 28);
                                 } while ((nint)item != (nint)end);
                             }
                             delete((void*)(*(int*)((nint)self + 12)));
@@ -643,7 +643,7 @@ internal partial class Module1
                         uint count = (uint)((*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 28);
                         if (StringVectorAllocate(self, count))
                         {
-                            *(int*)((nint)self + 16) = (int)StringVectorUninitializedCopy(self, (std.s*)(*(int*)((nint)_Right + 12)), (std.s*)(*(int*)((nint)_Right + 16)), (std.s*)(*(int*)((nint)self + 12)));
+                            *(int*)((nint)self + 16) = (int)StringVectorUninitializedCopy(self, (std.@string*)(*(int*)((nint)_Right + 12)), (std.@string*)(*(int*)((nint)_Right + 16)), (std.@string*)(*(int*)((nint)self + 12)));
                         }
                     }
                 }
@@ -652,7 +652,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static std.cb* OrderVectorAssign(std.cb* self, std.cb* _Right)
+    internal unsafe static std.vector_ORDER_CLASS* OrderVectorAssign(std.vector_ORDER_CLASS* self, std.vector_ORDER_CLASS* _Right)
     {
         if ((nint)self != (nint)_Right)
         {
@@ -730,12 +730,12 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static uint OrderVectorSize(std.cb* self)
+    internal unsafe static uint OrderVectorSize(std.vector_ORDER_CLASS* self)
     {
         return (uint)((*(int*)((nint)self + 16) - *(int*)((nint)self + 12)) / 2768);
     }
 
-    internal unsafe static ORDER_CLASS* OrderVectorAt(std.cb* self, uint _Pos)
+    internal unsafe static ORDER_CLASS* OrderVectorAt(std.vector_ORDER_CLASS* self, uint _Pos)
     {
         if (_Pos >= (uint)((*(int*)((nint)self + 16) - *(int*)((nint)self + 12)) / 2768))
         {
@@ -744,12 +744,12 @@ internal partial class Module1
         return (ORDER_CLASS*)((int)(_Pos * 2768u) + *(int*)((nint)self + 12));
     }
 
-    internal unsafe static uint RestaurantVectorSize(std.cc* self)
+    internal unsafe static uint RestaurantVectorSize(std.vector_RESTAURANT* self)
     {
         return (uint)((*(int*)((nint)self + 16) - *(int*)((nint)self + 12)) / 472);
     }
 
-    internal unsafe static RESTAURANT* RestaurantVectorAt(std.cc* self, uint _Pos)
+    internal unsafe static RESTAURANT* RestaurantVectorAt(std.vector_RESTAURANT* self, uint _Pos)
     {
         if (_Pos >= (uint)((*(int*)((nint)self + 16) - *(int*)((nint)self + 12)) / 472))
         {
@@ -814,7 +814,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool WStringVectorAllocate(std.bw* self, uint _Capacity)
+    internal unsafe static bool WStringVectorAllocate(std.vector_wstring* self, uint _Capacity)
     {
         *(int*)((nint)self + 12) = 0;
         *(int*)((nint)self + 16) = 0;
@@ -831,27 +831,27 @@ internal partial class Module1
         {
             WStringVectorTooLong();
         }
-        std.bu* storage = WStringAllocatorAllocate((std.ci*)((nint)self + 8), _Capacity);
+        std.wstring* storage = WStringAllocatorAllocate((std.allocator_wstring*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 28 + (nint)storage);
         return true;
     }
 
-    internal unsafe static void WStringVectorTidy(std.bw* self)
+    internal unsafe static void WStringVectorTidy(std.vector_wstring* self)
     {
-        std.bu* item, end;
+        std.wstring* item, end;
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            end = (std.bu*)(*(int*)((nint)self + 16));
-            item = (std.bu*)first;
+            end = (std.wstring*)(*(int*)((nint)self + 16));
+            item = (std.wstring*)first;
             if ((nint)item != (nint)end)
             {
                 do
                 {
                     WStringDestroy(item);
-                    item = (std.bu*)((nint)item + 28);
+                    item = (std.wstring*)((nint)item + 28);
                 } while ((nint)item != (nint)end);
             }
             delete((void*)(*(int*)((nint)self + 12)));
@@ -862,7 +862,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool StringVectorAllocate(std.bx* self, uint _Capacity)
+    internal unsafe static bool StringVectorAllocate(std.vector_string* self, uint _Capacity)
     {
         *(int*)((nint)self + 12) = 0;
         *(int*)((nint)self + 16) = 0;
@@ -875,40 +875,40 @@ internal partial class Module1
         {
             StringVectorTooLong();
         }
-        std.s* storage = StringAllocatorAllocate((std.ck*)((nint)self + 8), _Capacity);
+        std.@string* storage = StringAllocatorAllocate((std.allocator_string*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 28 + (nint)storage);
         return true;
     }
 
-    internal unsafe static void StringVectorDestroyRange(std.bx* self, std.s* _First, std.s* _Last)
+    internal unsafe static void StringVectorDestroyRange(std.vector_string* self, std.@string* _First, std.@string* _Last)
     {
-        std.s* item = _First;
+        std.@string* item = _First;
         if ((nint)_First != (nint)_Last)
         {
             do
             {
                 StringDestroy(item);
-                item = (std.s*)((nint)item + 28);
+                item = (std.@string*)((nint)item + 28);
             } while ((nint)item != (nint)_Last);
         }
     }
 
-    internal unsafe static void StringVectorTidy(std.bx* self)
+    internal unsafe static void StringVectorTidy(std.vector_string* self)
     {
-        std.s* item, end;
+        std.@string* item, end;
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            end = (std.s*)(*(int*)((nint)self + 16));
-            item = (std.s*)first;
+            end = (std.@string*)(*(int*)((nint)self + 16));
+            item = (std.@string*)first;
             if ((nint)item != (nint)end)
             {
                 do
                 {
                     StringDestroy(item);
-                    item = (std.s*)((nint)item + 28);
+                    item = (std.@string*)((nint)item + 28);
                 } while ((nint)item != (nint)end);
             }
             delete((void*)(*(int*)((nint)self + 12)));
@@ -918,17 +918,17 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 0;
     }
 
-    internal unsafe static void StringAllocatorDeallocate(std.ck* self, std.s* _Ptr, uint __unnamed001)
+    internal unsafe static void StringAllocatorDeallocate(std.allocator_string* self, std.@string* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void StockVectorTidy(std.bz* self)
+    internal unsafe static void StockVectorTidy(std.vector_LANNOZO_STOK* self)
     {
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            DestroyStocks((LANNOZO_STOK*)first, (LANNOZO_STOK*)(*(int*)((nint)self + 16)), (std.cy*)((nint)self + 8));
+            DestroyStocks((LANNOZO_STOK*)first, (LANNOZO_STOK*)(*(int*)((nint)self + 16)), (std.allocator_LANNOZO_STOK*)((nint)self + 8));
             delete((void*)(*(int*)((nint)self + 12)));
         }
         *(int*)((nint)self + 12) = 0;
@@ -936,12 +936,12 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 0;
     }
 
-    internal unsafe static void ItemDetailVectorTidy(std.ca* self)
+    internal unsafe static void ItemDetailVectorTidy(std.vector_ITEMDETAIL* self)
     {
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            DestroyItemDetails((ITEMDETAIL*)first, (ITEMDETAIL*)(*(int*)((nint)self + 16)), (std.cz*)((nint)self + 8));
+            DestroyItemDetails((ITEMDETAIL*)first, (ITEMDETAIL*)(*(int*)((nint)self + 16)), (std.allocator_ITEMDETAIL*)((nint)self + 8));
             delete((void*)(*(int*)((nint)self + 12)));
         }
         *(int*)((nint)self + 12) = 0;
@@ -950,7 +950,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool OrderVectorAllocate(std.cb* self, uint _Capacity)
+    internal unsafe static bool OrderVectorAllocate(std.vector_ORDER_CLASS* self, uint _Capacity)
     {
         *(int*)((nint)self + 12) = 0;
         *(int*)((nint)self + 16) = 0;
@@ -965,14 +965,14 @@ internal partial class Module1
             OrderVectorTooLong();
         }
         // The end of capacity is storage plus _Capacity * 2768 bytes.
-        ORDER_CLASS* storage = OrderAllocatorAllocate((std.co*)((nint)self + 8), _Capacity);
+        ORDER_CLASS* storage = OrderAllocatorAllocate((std.allocator_ORDER_CLASS*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 2768 + (nint)storage);
         return true;
     }
 
-    internal unsafe static void OrderVectorDestroyRange(std.cb* self, ORDER_CLASS* _First, ORDER_CLASS* _Last)
+    internal unsafe static void OrderVectorDestroyRange(std.vector_ORDER_CLASS* self, ORDER_CLASS* _First, ORDER_CLASS* _Last)
     {
         ORDER_CLASS* item = _First;
         if ((nint)_First != (nint)_Last)
@@ -985,7 +985,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void OrderVectorTidy(std.cb* self)
+    internal unsafe static void OrderVectorTidy(std.vector_ORDER_CLASS* self)
     {
         ORDER_CLASS* item, end;
         uint first = (uint)(*(int*)((nint)self + 12));
@@ -1008,12 +1008,12 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 0;
     }
 
-    internal unsafe static void OrderAllocatorDeallocate(std.co* self, ORDER_CLASS* _Ptr, uint __unnamed001)
+    internal unsafe static void OrderAllocatorDeallocate(std.allocator_ORDER_CLASS* self, ORDER_CLASS* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void RestaurantVectorTidy(std.cc* self)
+    internal unsafe static void RestaurantVectorTidy(std.vector_RESTAURANT* self)
     {
         RESTAURANT* item, end;
         uint first = (uint)(*(int*)((nint)self + 12));
@@ -1036,12 +1036,12 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 0;
     }
 
-    internal unsafe static void MenuVectorTidy(std.cd* self)
+    internal unsafe static void MenuVectorTidy(std.vector_MENU_STRUCT* self)
     {
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            DestroyMenus((MENU_STRUCT*)first, (MENU_STRUCT*)(*(int*)((nint)self + 16)), (std.dc*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
+            DestroyMenus((MENU_STRUCT*)first, (MENU_STRUCT*)(*(int*)((nint)self + 16)), (std.allocator_MENU_STRUCT*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
             delete((void*)(*(int*)((nint)self + 12)));
         }
         *(int*)((nint)self + 12) = 0;
@@ -1049,12 +1049,12 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 0;
     }
 
-    internal unsafe static void StockDefinitionVectorTidy(std.ce* self)
+    internal unsafe static void StockDefinitionVectorTidy(std.vector_STOCK_DEFINITION* self)
     {
         uint first = (uint)(*(int*)((nint)self + 12));
         if (first != 0u)
         {
-            DestroyStockDefinitions((STOCK_DEFINITION*)first, (STOCK_DEFINITION*)(*(int*)((nint)self + 16)), (std.dd*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
+            DestroyStockDefinitions((STOCK_DEFINITION*)first, (STOCK_DEFINITION*)(*(int*)((nint)self + 16)), (std.allocator_STOCK_DEFINITION*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
             delete((void*)(*(int*)((nint)self + 12)));
         }
         *(int*)((nint)self + 12) = 0;
@@ -1062,45 +1062,45 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 0;
     }
 
-    internal unsafe static void WStringVectorDestroyRange(std.bw* self, std.bu* _First, std.bu* _Last)
+    internal unsafe static void WStringVectorDestroyRange(std.vector_wstring* self, std.wstring* _First, std.wstring* _Last)
     {
-        std.bu* item = _First;
+        std.wstring* item = _First;
         if ((nint)_First != (nint)_Last)
         {
             do
             {
                 WStringDestroy(item);
-                item = (std.bu*)((nint)item + 28);
+                item = (std.wstring*)((nint)item + 28);
             } while ((nint)item != (nint)_Last);
         }
     }
 
-    internal unsafe static void WStringAllocatorDeallocate(std.ci* self, std.bu* _Ptr, uint __unnamed001)
+    internal unsafe static void WStringAllocatorDeallocate(std.allocator_wstring* self, std.wstring* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void StockVectorDestroyRange(std.bz* self, LANNOZO_STOK* _First, LANNOZO_STOK* _Last)
+    internal unsafe static void StockVectorDestroyRange(std.vector_LANNOZO_STOK* self, LANNOZO_STOK* _First, LANNOZO_STOK* _Last)
     {
-        DestroyStocks(_First, _Last, (std.cy*)((nint)self + 8));
+        DestroyStocks(_First, _Last, (std.allocator_LANNOZO_STOK*)((nint)self + 8));
     }
 
-    internal unsafe static void StockAllocatorDeallocate(std.cy* self, LANNOZO_STOK* _Ptr, uint __unnamed001)
-    {
-        delete((void*)_Ptr);
-    }
-
-    internal unsafe static void ItemDetailVectorDestroyRange(std.ca* self, ITEMDETAIL* _First, ITEMDETAIL* _Last)
-    {
-        DestroyItemDetails(_First, _Last, (std.cz*)((nint)self + 8));
-    }
-
-    internal unsafe static void ItemDetailAllocatorDeallocate(std.cz* self, ITEMDETAIL* _Ptr, uint __unnamed001)
+    internal unsafe static void StockAllocatorDeallocate(std.allocator_LANNOZO_STOK* self, LANNOZO_STOK* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void RestaurantVectorDestroyRange(std.cc* self, RESTAURANT* _First, RESTAURANT* _Last)
+    internal unsafe static void ItemDetailVectorDestroyRange(std.vector_ITEMDETAIL* self, ITEMDETAIL* _First, ITEMDETAIL* _Last)
+    {
+        DestroyItemDetails(_First, _Last, (std.allocator_ITEMDETAIL*)((nint)self + 8));
+    }
+
+    internal unsafe static void ItemDetailAllocatorDeallocate(std.allocator_ITEMDETAIL* self, ITEMDETAIL* _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal unsafe static void RestaurantVectorDestroyRange(std.vector_RESTAURANT* self, RESTAURANT* _First, RESTAURANT* _Last)
     {
         RESTAURANT* item = _First;
         if ((nint)_First != (nint)_Last)
@@ -1113,62 +1113,62 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void RestaurantAllocatorDeallocate(std.db* self, RESTAURANT* _Ptr, uint __unnamed001)
+    internal unsafe static void RestaurantAllocatorDeallocate(std.allocator_RESTAURANT* self, RESTAURANT* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void MenuVectorDestroyRange(std.cd* self, MENU_STRUCT* _First, MENU_STRUCT* _Last)
+    internal unsafe static void MenuVectorDestroyRange(std.vector_MENU_STRUCT* self, MENU_STRUCT* _First, MENU_STRUCT* _Last)
     {
-        DestroyMenus(_First, _Last, (std.dc*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
+        DestroyMenus(_First, _Last, (std.allocator_MENU_STRUCT*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal unsafe static void MenuAllocatorDeallocate(std.dc* self, MENU_STRUCT* _Ptr, uint __unnamed001)
+    internal unsafe static void MenuAllocatorDeallocate(std.allocator_MENU_STRUCT* self, MENU_STRUCT* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void StockDefinitionVectorDestroyRange(std.ce* self, STOCK_DEFINITION* _First, STOCK_DEFINITION* _Last)
+    internal unsafe static void StockDefinitionVectorDestroyRange(std.vector_STOCK_DEFINITION* self, STOCK_DEFINITION* _First, STOCK_DEFINITION* _Last)
     {
-        DestroyStockDefinitions(_First, _Last, (std.dd*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
+        DestroyStockDefinitions(_First, _Last, (std.allocator_STOCK_DEFINITION*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal unsafe static void StockDefinitionAllocatorDeallocate(std.dd* self, STOCK_DEFINITION* _Ptr, uint __unnamed001)
+    internal unsafe static void StockDefinitionAllocatorDeallocate(std.allocator_STOCK_DEFINITION* self, STOCK_DEFINITION* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void Int64AllocatorDeallocate(std.de* self, long* _Ptr, uint __unnamed001)
+    internal unsafe static void Int64AllocatorDeallocate(std.allocator_long* self, long* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void DepartmentAllocatorDeallocate(std.df* self, DEPARTMANCLASS* _Ptr, uint __unnamed001)
+    internal unsafe static void DepartmentAllocatorDeallocate(std.allocator_DEPARTMANCLASS* self, DEPARTMANCLASS* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void UInt32AllocatorDeallocate(std.dg* self, uint* _Ptr, uint __unnamed001)
+    internal unsafe static void UInt32AllocatorDeallocate(std.allocator_uint* self, uint* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static std.s* CopyStrings(std.s* _First, std.s* _Last, std.s* _Dest)
+    internal unsafe static std.@string* CopyStrings(std.@string* _First, std.@string* _Last, std.@string* _Dest)
     {
-        std.s* item, offset;
+        std.@string* item, offset;
         // The returned end is _Dest plus the whole-element byte span. Example: 2 strings give
         // _Dest + 56.
-        std.s* result = (std.s*)(((nint)_Last - (nint)_First) / 28 * 28 + (nint)_Dest);
+        std.@string* result = (std.@string*)(((nint)_Last - (nint)_First) / 28 * 28 + (nint)_Dest);
         item = _First;
         if ((nint)_First != (nint)_Last)
         {
             // offset is the fixed distance from source to destination, so each destination slot is
             // item + offset.
-            offset = (std.s*)((nint)_Dest - (nint)_First);
+            offset = (std.@string*)((nint)_Dest - (nint)_First);
             do
             {
-                StringAssign((std.s*)((nint)offset + (nint)item), item);
-                item = (std.s*)((nint)item + 28);
+                StringAssign((std.@string*)((nint)offset + (nint)item), item);
+                item = (std.@string*)((nint)item + 28);
             } while ((nint)item != (nint)_Last);
         }
         return result;
@@ -1191,24 +1191,24 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bu* CopyWStrings(std.bu* _First, std.bu* _Last, std.bu* _Dest)
+    internal unsafe static std.wstring* CopyWStrings(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest)
     {
-        std.bu* item, offset;
-        std.bu* result = (std.bu*)(((nint)_Last - (nint)_First) / 28 * 28 + (nint)_Dest);
+        std.wstring* item, offset;
+        std.wstring* result = (std.wstring*)(((nint)_Last - (nint)_First) / 28 * 28 + (nint)_Dest);
         item = _First;
         if ((nint)_First != (nint)_Last)
         {
-            offset = (std.bu*)((nint)_Dest - (nint)_First);
+            offset = (std.wstring*)((nint)_Dest - (nint)_First);
             do
             {
-                WStringAssign((std.bu*)((nint)offset + (nint)item), item);
-                item = (std.bu*)((nint)item + 28);
+                WStringAssign((std.wstring*)((nint)offset + (nint)item), item);
+                item = (std.wstring*)((nint)item + 28);
             } while ((nint)item != (nint)_Last);
         }
         return result;
     }
 
-    internal unsafe static void ConstructWString(std.ci* self, std.bu* _Ptr, std.bu* _Val)
+    internal unsafe static void ConstructWString(std.allocator_wstring* self, std.wstring* _Ptr, std.wstring* _Val)
     {
         // A null slot is skipped, so nothing is constructed there.
         if (_Ptr != null)
@@ -1221,17 +1221,17 @@ internal partial class Module1
     {
         *(int*)self = *(int*)source;
         *(long*)((nint)self + 8) = *(long*)((nint)source + 8);
-        StringAssign((std.s*)((nint)self + 16), (std.s*)((nint)source + 16));
-        StringAssign((std.s*)((nint)self + 44), (std.s*)((nint)source + 44));
+        StringAssign((std.@string*)((nint)self + 16), (std.@string*)((nint)source + 16));
+        StringAssign((std.@string*)((nint)self + 44), (std.@string*)((nint)source + 44));
         *(long*)((nint)self + 72) = *(long*)((nint)source + 72);
-        StringAssign((std.s*)((nint)self + 80), (std.s*)((nint)source + 80));
+        StringAssign((std.@string*)((nint)self + 80), (std.@string*)((nint)source + 80));
         // 80 wide characters are copied at offset 108, and 256 each at offsets 324 and 836.
         for (int i = 0; i < 80; i++)
         {
             ((ushort*)((nint)self + 108))[i] = ((ushort*)((nint)source + 108))[i];
         }
-        StringAssign((std.s*)((nint)self + 268), (std.s*)((nint)source + 268));
-        StringAssign((std.s*)((nint)self + 296), (std.s*)((nint)source + 296));
+        StringAssign((std.@string*)((nint)self + 268), (std.@string*)((nint)source + 268));
+        StringAssign((std.@string*)((nint)self + 296), (std.@string*)((nint)source + 296));
         for (int i = 0; i < 256; i++)
         {
             ((ushort*)((nint)self + 324))[i] = ((ushort*)((nint)source + 324))[i];
@@ -1243,7 +1243,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static std.bw* WStringVectorAssign(std.bw* self, std.bw* _Right)
+    internal unsafe static std.vector_wstring* WStringVectorAssign(std.vector_wstring* self, std.vector_wstring* _Right)
     {
         if ((nint)self != (nint)_Right)
         {
@@ -1262,15 +1262,15 @@ internal partial class Module1
                 int oldCount = (myLast - myFirst) / 28;
                 if ((uint)newCount <= (uint)oldCount)
                 {
-                    std.bu* copyEnd = CopyWStrings((std.bu*)rightFirst, (std.bu*)rightLast, (std.bu*)myFirst);
-                    std.bu* end = (std.bu*)(*(int*)((nint)self + 16));
-                    std.bu* item = copyEnd;
+                    std.wstring* copyEnd = CopyWStrings((std.wstring*)rightFirst, (std.wstring*)rightLast, (std.wstring*)myFirst);
+                    std.wstring* end = (std.wstring*)(*(int*)((nint)self + 16));
+                    std.wstring* item = copyEnd;
                     if ((nint)copyEnd != (nint)end)
                     {
                         do
                         {
                             WStringDestroy(item);
-                            item = (std.bu*)((nint)item + 28);
+                            item = (std.wstring*)((nint)item + 28);
                         } while ((nint)item != (nint)end);
                     }
                     *(int*)((nint)self + 16) = (*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 28 * 28 + *(int*)((nint)self + 12);
@@ -1289,22 +1289,22 @@ internal partial class Module1
                     if ((uint)newCount <= (uint)capacity)
                     {
                         int sourceFirst = *(int*)((nint)_Right + 12);
-                        std.bu* middle = (std.bu*)(oldCount * 28 + sourceFirst);
-                        CopyWStrings((std.bu*)sourceFirst, middle, (std.bu*)myFirst);
-                        *(int*)((nint)self + 16) = (int)WStringVectorUninitializedCopy(self, middle, (std.bu*)(*(int*)((nint)_Right + 16)), (std.bu*)(*(int*)((nint)self + 16)));
+                        std.wstring* middle = (std.wstring*)(oldCount * 28 + sourceFirst);
+                        CopyWStrings((std.wstring*)sourceFirst, middle, (std.wstring*)myFirst);
+                        *(int*)((nint)self + 16) = (int)WStringVectorUninitializedCopy(self, middle, (std.wstring*)(*(int*)((nint)_Right + 16)), (std.wstring*)(*(int*)((nint)self + 16)));
                     }
                     else
                     {
                         if (myFirst != 0)
                         {
-                            std.bu* end = (std.bu*)myLast;
-                            std.bu* item = (std.bu*)myFirst;
+                            std.wstring* end = (std.wstring*)myLast;
+                            std.wstring* item = (std.wstring*)myFirst;
                             if ((nint)item != (nint)end)
                             {
                                 do
                                 {
                                     WStringDestroy(item);
-                                    item = (std.bu*)((nint)item + 28);
+                                    item = (std.wstring*)((nint)item + 28);
                                 } while ((nint)item != (nint)end);
                             }
                             delete((void*)(*(int*)((nint)self + 12)));
@@ -1312,7 +1312,7 @@ internal partial class Module1
                         uint count = (uint)((*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 28);
                         if (WStringVectorAllocate(self, count))
                         {
-                            *(int*)((nint)self + 16) = (int)WStringVectorUninitializedCopy(self, (std.bu*)(*(int*)((nint)_Right + 12)), (std.bu*)(*(int*)((nint)_Right + 16)), (std.bu*)(*(int*)((nint)self + 12)));
+                            *(int*)((nint)self + 16) = (int)WStringVectorUninitializedCopy(self, (std.wstring*)(*(int*)((nint)_Right + 12)), (std.wstring*)(*(int*)((nint)_Right + 16)), (std.wstring*)(*(int*)((nint)self + 12)));
                         }
                     }
                 }
@@ -1321,7 +1321,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static void ConstructString(std.ck* self, std.s* _Ptr, std.s* _Val)
+    internal unsafe static void ConstructString(std.allocator_string* self, std.@string* _Ptr, std.@string* _Val)
     {
         if (_Ptr != null)
         {
@@ -1329,7 +1329,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.bz* StockVectorAssign(std.bz* self, std.bz* _Right)
+    internal unsafe static std.vector_LANNOZO_STOK* StockVectorAssign(std.vector_LANNOZO_STOK* self, std.vector_LANNOZO_STOK* _Right)
     {
         if ((nint)self != (nint)_Right)
         {
@@ -1349,7 +1349,7 @@ internal partial class Module1
                 int oldCount = (myLast - myFirst) / 568;
                 if ((uint)newCount <= (uint)oldCount)
                 {
-                    DestroyStocks(CopyStocks((LANNOZO_STOK*)rightFirst, (LANNOZO_STOK*)rightLast, (LANNOZO_STOK*)myFirst), (LANNOZO_STOK*)(*(int*)((nint)self + 16)), (std.cy*)((nint)self + 8));
+                    DestroyStocks(CopyStocks((LANNOZO_STOK*)rightFirst, (LANNOZO_STOK*)rightLast, (LANNOZO_STOK*)myFirst), (LANNOZO_STOK*)(*(int*)((nint)self + 16)), (std.allocator_LANNOZO_STOK*)((nint)self + 8));
                     *(int*)((nint)self + 16) = (*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 568 * 568 + *(int*)((nint)self + 12);
                 }
                 else
@@ -1374,7 +1374,7 @@ internal partial class Module1
                     {
                         if (myFirst != 0)
                         {
-                            DestroyStocks((LANNOZO_STOK*)myFirst, (LANNOZO_STOK*)myLast, (std.cy*)((nint)self + 8));
+                            DestroyStocks((LANNOZO_STOK*)myFirst, (LANNOZO_STOK*)myLast, (std.allocator_LANNOZO_STOK*)((nint)self + 8));
                             delete((void*)(*(int*)((nint)self + 12)));
                         }
                         uint count = (uint)((*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 568);
@@ -1389,7 +1389,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static std.ca* ItemDetailVectorAssign(std.ca* self, std.ca* _Right)
+    internal unsafe static std.vector_ITEMDETAIL* ItemDetailVectorAssign(std.vector_ITEMDETAIL* self, std.vector_ITEMDETAIL* _Right)
     {
         if ((nint)self != (nint)_Right)
         {
@@ -1408,7 +1408,7 @@ internal partial class Module1
                 int oldCount = (myLast - myFirst) / 1336;
                 if ((uint)newCount <= (uint)oldCount)
                 {
-                    DestroyItemDetails(CopyItemDetails((ITEMDETAIL*)rightFirst, (ITEMDETAIL*)rightLast, (ITEMDETAIL*)myFirst), (ITEMDETAIL*)(*(int*)((nint)self + 16)), (std.cz*)((nint)self + 8));
+                    DestroyItemDetails(CopyItemDetails((ITEMDETAIL*)rightFirst, (ITEMDETAIL*)rightLast, (ITEMDETAIL*)myFirst), (ITEMDETAIL*)(*(int*)((nint)self + 16)), (std.allocator_ITEMDETAIL*)((nint)self + 8));
                     *(int*)((nint)self + 16) = (*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 1336 * 1336 + *(int*)((nint)self + 12);
                 }
                 else
@@ -1433,7 +1433,7 @@ internal partial class Module1
                     {
                         if (myFirst != 0)
                         {
-                            DestroyItemDetails((ITEMDETAIL*)myFirst, (ITEMDETAIL*)myLast, (std.cz*)((nint)self + 8));
+                            DestroyItemDetails((ITEMDETAIL*)myFirst, (ITEMDETAIL*)myLast, (std.allocator_ITEMDETAIL*)((nint)self + 8));
                             delete((void*)(*(int*)((nint)self + 12)));
                         }
                         uint count = (uint)((*(int*)((nint)_Right + 16) - *(int*)((nint)_Right + 12)) / 1336);
@@ -1448,7 +1448,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static void ConstructOrder(std.co* self, ORDER_CLASS* _Ptr, ORDER_CLASS* _Val)
+    internal unsafe static void ConstructOrder(std.allocator_ORDER_CLASS* self, ORDER_CLASS* _Ptr, ORDER_CLASS* _Val)
     {
         if (_Ptr != null)
         {
@@ -1457,7 +1457,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool StockVectorAllocate(std.bz* self, uint _Capacity)
+    internal unsafe static bool StockVectorAllocate(std.vector_LANNOZO_STOK* self, uint _Capacity)
     {
         *(int*)((nint)self + 12) = 0;
         *(int*)((nint)self + 16) = 0;
@@ -1471,7 +1471,7 @@ internal partial class Module1
         {
             StockVectorTooLong();
         }
-        LANNOZO_STOK* storage = StockAllocatorAllocate((std.cy*)((nint)self + 8), _Capacity);
+        LANNOZO_STOK* storage = StockAllocatorAllocate((std.allocator_LANNOZO_STOK*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 568 + (nint)storage);
@@ -1479,7 +1479,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ItemDetailVectorAllocate(std.ca* self, uint _Capacity)
+    internal unsafe static bool ItemDetailVectorAllocate(std.vector_ITEMDETAIL* self, uint _Capacity)
     {
         *(int*)((nint)self + 12) = 0;
         *(int*)((nint)self + 16) = 0;
@@ -1493,7 +1493,7 @@ internal partial class Module1
         {
             ItemDetailVectorTooLong();
         }
-        ITEMDETAIL* storage = ItemDetailAllocatorAllocate((std.cz*)((nint)self + 8), _Capacity);
+        ITEMDETAIL* storage = ItemDetailAllocatorAllocate((std.allocator_ITEMDETAIL*)((nint)self + 8), _Capacity);
         *(int*)((nint)self + 12) = (int)storage;
         *(int*)((nint)self + 16) = (int)storage;
         *(int*)((nint)self + 20) = (int)((int)_Capacity * 1336 + (nint)storage);
@@ -1534,9 +1534,9 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bo* WStringVectorBegin(std.bw* self, std.bo* result)
+    internal unsafe static std.vector_wstring_iterator* WStringVectorBegin(std.vector_wstring* self, std.vector_wstring_iterator* result)
     {
-        std.bu* first = (std.bu*)(*(int*)((nint)self + 12));
+        std.wstring* first = (std.wstring*)(*(int*)((nint)self + 12));
         *(int*)result = 0;
         // A broken range (first past last) calls _invalid_parameter_noinfo; the iterator is built
         // all the same.
@@ -1549,9 +1549,9 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bo* WStringVectorEnd(std.bw* self, std.bo* result)
+    internal unsafe static std.vector_wstring_iterator* WStringVectorEnd(std.vector_wstring* self, std.vector_wstring_iterator* result)
     {
-        std.bu* last = (std.bu*)(*(int*)((nint)self + 16));
+        std.wstring* last = (std.wstring*)(*(int*)((nint)self + 16));
         *(int*)result = 0;
         if (!((uint)(*(int*)((nint)self + 12)) <= (nuint)(nint)last))
         {
@@ -1562,9 +1562,9 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bp* StringVectorBegin(std.bx* self, std.bp* result)
+    internal unsafe static std.vector_string_iterator* StringVectorBegin(std.vector_string* self, std.vector_string_iterator* result)
     {
-        std.s* first = (std.s*)(*(int*)((nint)self + 12));
+        std.@string* first = (std.@string*)(*(int*)((nint)self + 12));
         *(int*)result = 0;
         if (!((nuint)(nint)first <= (uint)(*(int*)((nint)self + 16))))
         {
@@ -1575,9 +1575,9 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bp* StringVectorEnd(std.bx* self, std.bp* result)
+    internal unsafe static std.vector_string_iterator* StringVectorEnd(std.vector_string* self, std.vector_string_iterator* result)
     {
-        std.s* last = (std.s*)(*(int*)((nint)self + 16));
+        std.@string* last = (std.@string*)(*(int*)((nint)self + 16));
         *(int*)result = 0;
         if (!((uint)(*(int*)((nint)self + 12)) <= (nuint)(nint)last))
         {
@@ -1588,7 +1588,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bs* StockVectorBegin(std.bz* self, std.bs* result)
+    internal unsafe static std.vector_LANNOZO_STOK_iterator* StockVectorBegin(std.vector_LANNOZO_STOK* self, std.vector_LANNOZO_STOK_iterator* result)
     {
         LANNOZO_STOK* first = (LANNOZO_STOK*)(*(int*)((nint)self + 12));
         *(int*)result = 0;
@@ -1601,7 +1601,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bs* StockVectorEnd(std.bz* self, std.bs* result)
+    internal unsafe static std.vector_LANNOZO_STOK_iterator* StockVectorEnd(std.vector_LANNOZO_STOK* self, std.vector_LANNOZO_STOK_iterator* result)
     {
         LANNOZO_STOK* last = (LANNOZO_STOK*)(*(int*)((nint)self + 16));
         *(int*)result = 0;
@@ -1614,7 +1614,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bt* ItemDetailVectorBegin(std.ca* self, std.bt* result)
+    internal unsafe static std.vector_ITEMDETAIL_iterator* ItemDetailVectorBegin(std.vector_ITEMDETAIL* self, std.vector_ITEMDETAIL_iterator* result)
     {
         ITEMDETAIL* first = (ITEMDETAIL*)(*(int*)((nint)self + 12));
         *(int*)result = 0;
@@ -1627,7 +1627,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bt* ItemDetailVectorEnd(std.ca* self, std.bt* result)
+    internal unsafe static std.vector_ITEMDETAIL_iterator* ItemDetailVectorEnd(std.vector_ITEMDETAIL* self, std.vector_ITEMDETAIL_iterator* result)
     {
         ITEMDETAIL* last = (ITEMDETAIL*)(*(int*)((nint)self + 16));
         *(int*)result = 0;
@@ -1646,7 +1646,7 @@ internal partial class Module1
         *(long*)((nint)self + 8) = *(long*)((nint)source + 8);
         *(short*)((nint)self + 16) = *(short*)((nint)source + 16);
         *(float*)((nint)self + 20) = *(float*)((nint)source + 20);
-        StringAssign((std.s*)((nint)self + 24), (std.s*)((nint)source + 24));
+        StringAssign((std.@string*)((nint)self + 24), (std.@string*)((nint)source + 24));
         *(int*)((nint)self + 52) = *(int*)((nint)source + 52);
         *(int*)((nint)self + 56) = *(int*)((nint)source + 56);
         *(int*)((nint)self + 60) = *(int*)((nint)source + 60);
@@ -1659,7 +1659,7 @@ internal partial class Module1
         *(float*)((nint)self + 88) = *(float*)((nint)source + 88);
         *(float*)((nint)self + 92) = *(float*)((nint)source + 92);
         *(float*)((nint)self + 96) = *(float*)((nint)source + 96);
-        StringAssign((std.s*)((nint)self + 100), (std.s*)((nint)source + 100));
+        StringAssign((std.@string*)((nint)self + 100), (std.@string*)((nint)source + 100));
         // 60 wide characters at offset 128, then 50 and 256 bytes at offsets 253 and 303.
         for (int i = 0; i < 60; i++)
         {
@@ -1703,8 +1703,8 @@ internal partial class Module1
         *(float*)((nint)self + 116) = *(float*)((nint)source + 116);
         *(float*)((nint)self + 120) = *(float*)((nint)source + 120);
         *(float*)((nint)self + 124) = *(float*)((nint)source + 124);
-        StringAssign((std.s*)((nint)self + 128), (std.s*)((nint)source + 128));
-        StringAssign((std.s*)((nint)self + 156), (std.s*)((nint)source + 156));
+        StringAssign((std.@string*)((nint)self + 128), (std.@string*)((nint)source + 128));
+        StringAssign((std.@string*)((nint)self + 156), (std.@string*)((nint)source + 156));
         // 512 wide characters at offset 184 and 60 at offset 1208.
         for (int i = 0; i < 512; i++)
         {
@@ -1722,7 +1722,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static void ConstructStock(std.cy* self, LANNOZO_STOK* _Ptr, LANNOZO_STOK* _Val)
+    internal unsafe static void ConstructStock(std.allocator_LANNOZO_STOK* self, LANNOZO_STOK* _Ptr, LANNOZO_STOK* _Val)
     {
         if (_Ptr != null)
         {
@@ -1730,7 +1730,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructItemDetail(std.cz* self, ITEMDETAIL* _Ptr, ITEMDETAIL* _Val)
+    internal unsafe static void ConstructItemDetail(std.allocator_ITEMDETAIL* self, ITEMDETAIL* _Ptr, ITEMDETAIL* _Val)
     {
         if (_Ptr != null)
         {
@@ -1928,7 +1928,7 @@ internal partial class Module1
         *(float*)((nint)self + 36) = Hgt;
     }
 
-    internal unsafe static std.bq* OrderVectorBegin(std.cb* self, std.bq* result)
+    internal unsafe static std.vector_ORDER_CLASS_iterator* OrderVectorBegin(std.vector_ORDER_CLASS* self, std.vector_ORDER_CLASS_iterator* result)
     {
         ORDER_CLASS* first = (ORDER_CLASS*)(*(int*)((nint)self + 12));
         *(int*)result = 0;
@@ -1941,7 +1941,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.bq* OrderVectorEnd(std.cb* self, std.bq* result)
+    internal unsafe static std.vector_ORDER_CLASS_iterator* OrderVectorEnd(std.vector_ORDER_CLASS* self, std.vector_ORDER_CLASS_iterator* result)
     {
         ORDER_CLASS* last = (ORDER_CLASS*)(*(int*)((nint)self + 16));
         *(int*)result = 0;
@@ -1988,7 +1988,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ConstructRestaurant(std.db* self, RESTAURANT* _Ptr, RESTAURANT* _Val)
+    internal unsafe static void ConstructRestaurant(std.allocator_RESTAURANT* self, RESTAURANT* _Ptr, RESTAURANT* _Val)
     {
         if (_Ptr != null)
         {
@@ -2000,7 +2000,7 @@ internal partial class Module1
     /// Stacks restaurant rows top to bottom, 74 pixels apart: each row is 72 high plus a 2-pixel
     /// gap, and inset 1 pixel on the left and right.
     /// </summary>
-    internal unsafe static void LayoutRestaurants(PaintX* self, std.cc* restaurants)
+    internal unsafe static void LayoutRestaurants(PaintX* self, std.vector_RESTAURANT* restaurants)
     {
         uint index;
         int top = *(int*)((nint)self + 2160);
@@ -2044,40 +2044,40 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.ez* ConstructConnectionPointer(std.ez* self, sql.Connection* _Ptr)
+    internal unsafe static std.auto_ptr_Connection* ConstructConnectionPointer(std.auto_ptr_Connection* self, sql.Connection* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
     }
 
-    internal unsafe static sql.Connection* GetConnection(std.ez* self)
+    internal unsafe static sql.Connection* GetConnection(std.auto_ptr_Connection* self)
     {
         return (sql.Connection*)(*(int*)self);
     }
 
-    internal unsafe static std.fa* ConstructStatementPointer(std.fa* self, sql.Statement* _Ptr)
+    internal unsafe static std.auto_ptr_Statement* ConstructStatementPointer(std.auto_ptr_Statement* self, sql.Statement* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
     }
 
-    internal unsafe static sql.Statement* GetStatement(std.fa* self)
+    internal unsafe static sql.Statement* GetStatement(std.auto_ptr_Statement* self)
     {
         return (sql.Statement*)(*(int*)self);
     }
 
-    internal unsafe static std.fb* ConstructResultSetPointer(std.fb* self, sql.ResultSet* _Ptr)
+    internal unsafe static std.auto_ptr_ResultSet* ConstructResultSetPointer(std.auto_ptr_ResultSet* self, sql.ResultSet* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
     }
 
-    internal unsafe static sql.ResultSet* GetResultSet(std.fb* self)
+    internal unsafe static sql.ResultSet* GetResultSet(std.auto_ptr_ResultSet* self)
     {
         return (sql.ResultSet*)(*(int*)self);
     }
 
-    internal unsafe static uint* FillUInt32(std.ch* self, uint* _Ptr, uint _Count, uint* _Val)
+    internal unsafe static uint* FillUInt32(std.vector_uint* self, uint* _Ptr, uint _Count, uint* _Val)
     {
         uint* current;
         uint remaining = _Count;
@@ -2095,7 +2095,7 @@ internal partial class Module1
         return (uint*)((int)(_Count * 4u) + (nint)_Ptr);
     }
 
-    internal unsafe static uint* CopyUInt32(std.ch* self, uint* _First, uint* _Last, uint* _Ptr)
+    internal unsafe static uint* CopyUInt32(std.vector_uint* self, uint* _First, uint* _Last, uint* _Ptr)
     {
         int byteCount;
         // Count comes from the byte span shifted right by 2 (4-byte elements); memmove_s copes
@@ -2128,7 +2128,7 @@ internal partial class Module1
         return start;
     }
 
-    internal unsafe static LANNOZO_STOK* StockVectorAt(std.bz* self, uint _Pos)
+    internal unsafe static LANNOZO_STOK* StockVectorAt(std.vector_LANNOZO_STOK* self, uint _Pos)
     {
         if (_Pos >= (uint)((*(int*)((nint)self + 16) - *(int*)((nint)self + 12)) / 568))
         {
@@ -2173,7 +2173,7 @@ internal partial class Module1
 
     internal unsafe static STOCK_DEFINITION* AssignStockDefinition(STOCK_DEFINITION* self, STOCK_DEFINITION* source)
     {
-        StringAssign((std.s*)self, (std.s*)source);
+        StringAssign((std.@string*)self, (std.@string*)source);
         *(long*)((nint)self + 32) = *(long*)((nint)source + 32);
         *(long*)((nint)self + 40) = *(long*)((nint)source + 40);
         for (int i = 0; i < 50; i++)
@@ -2182,15 +2182,15 @@ internal partial class Module1
         }
         *(int*)((nint)self + 100) = *(int*)((nint)source + 100);
         *(int*)((nint)self + 104) = *(int*)((nint)source + 104);
-        StringAssign((std.s*)((nint)self + 108), (std.s*)((nint)source + 108));
-        StringAssign((std.s*)((nint)self + 136), (std.s*)((nint)source + 136));
+        StringAssign((std.@string*)((nint)self + 108), (std.@string*)((nint)source + 108));
+        StringAssign((std.@string*)((nint)self + 136), (std.@string*)((nint)source + 136));
         *(float*)((nint)self + 164) = *(float*)((nint)source + 164);
         *(float*)((nint)self + 168) = *(float*)((nint)source + 168);
         *(int*)((nint)self + 172) = *(int*)((nint)source + 172);
         return self;
     }
 
-    internal unsafe static void ConstructStockDefinition(std.dd* self, STOCK_DEFINITION* _Ptr, STOCK_DEFINITION* _Val)
+    internal unsafe static void ConstructStockDefinition(std.allocator_STOCK_DEFINITION* self, STOCK_DEFINITION* _Ptr, STOCK_DEFINITION* _Val)
     {
         if (_Ptr != null)
         {
@@ -2198,7 +2198,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static ITEMDETAIL* ItemDetailVectorAt(std.ca* self, uint _Pos)
+    internal unsafe static ITEMDETAIL* ItemDetailVectorAt(std.vector_ITEMDETAIL* self, uint _Pos)
     {
         if (_Pos >= (uint)((*(int*)((nint)self + 16) - *(int*)((nint)self + 12)) / 1336))
         {
@@ -2233,7 +2233,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal unsafe static long* FillInt64(std.cf* self, long* _Ptr, uint _Count, long* _Val)
+    internal unsafe static long* FillInt64(std.vector_long* self, long* _Ptr, uint _Count, long* _Val)
     {
         long* current;
         uint remaining = _Count;
@@ -2268,7 +2268,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static long* CopyInt64(std.cf* self, long* _First, long* _Last, long* _Ptr)
+    internal unsafe static long* CopyInt64(std.vector_long* self, long* _First, long* _Last, long* _Ptr)
     {
         int byteCount;
         // Shift by 3 because the elements are 8 bytes long.
@@ -2343,19 +2343,19 @@ internal partial class Module1
 
     internal unsafe static void InitializeConnection(CONNECTION_OBJECT* self)
     {
-        StringClear((std.s*)((nint)self + 12));
-        StringClear((std.s*)((nint)self + 40));
-        StringClear((std.s*)((nint)self + 68));
-        StringClear((std.s*)((nint)self + 96));
-        StringClear((std.s*)((nint)self + 124));
-        StringClear((std.s*)((nint)self + 152));
-        StringClear((std.s*)((nint)self + 180));
-        StringClear((std.s*)((nint)self + 208));
-        StringClear((std.s*)((nint)self + 236));
-        StringClear((std.s*)((nint)self + 264));
-        StringClear((std.s*)((nint)self + 292));
-        StringClear((std.s*)((nint)self + 320));
-        StringClear((std.s*)((nint)self + 348));
+        StringClear((std.@string*)((nint)self + 12));
+        StringClear((std.@string*)((nint)self + 40));
+        StringClear((std.@string*)((nint)self + 68));
+        StringClear((std.@string*)((nint)self + 96));
+        StringClear((std.@string*)((nint)self + 124));
+        StringClear((std.@string*)((nint)self + 152));
+        StringClear((std.@string*)((nint)self + 180));
+        StringClear((std.@string*)((nint)self + 208));
+        StringClear((std.@string*)((nint)self + 236));
+        StringClear((std.@string*)((nint)self + 264));
+        StringClear((std.@string*)((nint)self + 292));
+        StringClear((std.@string*)((nint)self + 320));
+        StringClear((std.@string*)((nint)self + 348));
         *(short*)self = 443;
         *(int*)((nint)self + 8) = 0;
         *(int*)((nint)self + 4) = 8388608;
@@ -2367,19 +2367,19 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int SyncRestaurants(HTTP_ENGINE* self)
     {
-        std.cc* restaurants;
+        std.vector_RESTAURANT* restaurants;
         uint index;
-        std.cc* current;
+        std.vector_RESTAURANT* current;
         int offset;
         int processed = 0;
         index = 0u;
-        restaurants = (std.cc*)((nint)self + 7276);
+        restaurants = (std.vector_RESTAURANT*)((nint)self + 7276);
         if (0u < (uint)((*(int*)((nint)restaurants + 16) - *(int*)((nint)restaurants + 12)) / 472))
         {
             offset = 0;
             do
             {
-                current = (std.cc*)((nint)self + 7276);
+                current = (std.vector_RESTAURANT*)((nint)self + 7276);
                 // The vector is re-read at offset 7276 on every pass, so its size is checked
                 // against its current state.
                 if (index >= (uint)((*(int*)((nint)current + 16) - *(int*)((nint)current + 12)) / 472))
@@ -2391,7 +2391,7 @@ internal partial class Module1
                 processed = processed + 1;
                 index = index + 1u;
                 offset = offset + 472;
-                restaurants = (std.cc*)((nint)self + 7276);
+                restaurants = (std.vector_RESTAURANT*)((nint)self + 7276);
             } while (index < (uint)((*(int*)((nint)restaurants + 16) - *(int*)((nint)restaurants + 12)) / 472));
         }
         CloseSession(self);
@@ -2417,13 +2417,13 @@ internal partial class Module1
 
     internal unsafe static MENU_STRUCT* AssignMenu(MENU_STRUCT* self, MENU_STRUCT* source)
     {
-        StringAssign((std.s*)self, (std.s*)source);
-        StringAssign((std.s*)((nint)self + 28), (std.s*)((nint)source + 28));
+        StringAssign((std.@string*)self, (std.@string*)source);
+        StringAssign((std.@string*)((nint)self + 28), (std.@string*)((nint)source + 28));
         *(int*)((nint)self + 56) = *(int*)((nint)source + 56);
         *(int*)((nint)self + 60) = *(int*)((nint)source + 60);
         *(int*)((nint)self + 64) = *(int*)((nint)source + 64);
         *(int*)((nint)self + 68) = *(int*)((nint)source + 68);
-        StringAssign((std.s*)((nint)self + 72), (std.s*)((nint)source + 72));
+        StringAssign((std.@string*)((nint)self + 72), (std.@string*)((nint)source + 72));
         *(int*)((nint)self + 100) = *(int*)((nint)source + 100);
         return self;
     }
@@ -2433,19 +2433,19 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int RefreshRestaurants(HTTP_ENGINE* self)
     {
-        std.cc* restaurants;
+        std.vector_RESTAURANT* restaurants;
         uint index;
-        std.cc* current;
+        std.vector_RESTAURANT* current;
         int offset;
         int processed = 0;
         index = 0u;
-        restaurants = (std.cc*)((nint)self + 7276);
+        restaurants = (std.vector_RESTAURANT*)((nint)self + 7276);
         if (0u < (uint)((*(int*)((nint)restaurants + 16) - *(int*)((nint)restaurants + 12)) / 472))
         {
             offset = 0;
             do
             {
-                current = (std.cc*)((nint)self + 7276);
+                current = (std.vector_RESTAURANT*)((nint)self + 7276);
                 if (index >= (uint)((*(int*)((nint)current + 16) - *(int*)((nint)current + 12)) / 472))
                 {
                     _invalid_parameter_noinfo();
@@ -2455,7 +2455,7 @@ internal partial class Module1
                 processed = processed + 1;
                 index = index + 1u;
                 offset = offset + 472;
-                restaurants = (std.cc*)((nint)self + 7276);
+                restaurants = (std.vector_RESTAURANT*)((nint)self + 7276);
             } while (index < (uint)((*(int*)((nint)restaurants + 16) - *(int*)((nint)restaurants + 12)) / 472));
         }
         return processed;
@@ -2478,7 +2478,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ConstructMenu(std.dc* self, MENU_STRUCT* _Ptr, MENU_STRUCT* _Val)
+    internal unsafe static void ConstructMenu(std.allocator_MENU_STRUCT* self, MENU_STRUCT* _Ptr, MENU_STRUCT* _Val)
     {
         if (_Ptr != null)
         {
@@ -2535,18 +2535,18 @@ internal partial class Module1
         delete((void*)(*(int*)self));
     }
 
-    internal unsafe static std.s* MoveStringsBackward(std.s* _First, std.s* _Last, std.s* _Dest)
+    internal unsafe static std.@string* MoveStringsBackward(std.@string* _First, std.@string* _Last, std.@string* _Dest)
     {
-        std.s* item, offset;
-        std.s* result = (std.s*)((nint)_Dest - ((nint)_Last - (nint)_First) / 28 * 28);
+        std.@string* item, offset;
+        std.@string* result = (std.@string*)((nint)_Dest - ((nint)_Last - (nint)_First) / 28 * 28);
         item = _Last;
         if ((nint)_First != (nint)_Last)
         {
-            offset = (std.s*)((nint)_Dest - (nint)_Last);
+            offset = (std.@string*)((nint)_Dest - (nint)_Last);
             do
             {
-                item = (std.s*)((nint)item - 28);
-                StringMoveAssign((std.s*)((nint)offset + (nint)item), item);
+                item = (std.@string*)((nint)item - 28);
+                StringMoveAssign((std.@string*)((nint)offset + (nint)item), item);
             } while ((nint)item != (nint)_First);
         }
         return result;
@@ -2554,21 +2554,21 @@ internal partial class Module1
 
     internal unsafe static void DestroyTime(ZAMAN* self)
     {
-        StringDestroy((std.s*)((nint)self + 188));
+        StringDestroy((std.@string*)((nint)self + 188));
     }
 
-    internal unsafe static std.bu* MoveWStringsBackward(std.bu* _First, std.bu* _Last, std.bu* _Dest)
+    internal unsafe static std.wstring* MoveWStringsBackward(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest)
     {
-        std.bu* item, offset;
-        std.bu* result = (std.bu*)((nint)_Dest - ((nint)_Last - (nint)_First) / 28 * 28);
+        std.wstring* item, offset;
+        std.wstring* result = (std.wstring*)((nint)_Dest - ((nint)_Last - (nint)_First) / 28 * 28);
         item = _Last;
         if ((nint)_First != (nint)_Last)
         {
-            offset = (std.bu*)((nint)_Dest - (nint)_Last);
+            offset = (std.wstring*)((nint)_Dest - (nint)_Last);
             do
             {
-                item = (std.bu*)((nint)item - 28);
-                WStringMoveAssign((std.bu*)((nint)offset + (nint)item), item);
+                item = (std.wstring*)((nint)item - 28);
+                WStringMoveAssign((std.wstring*)((nint)offset + (nint)item), item);
             } while ((nint)item != (nint)_First);
         }
         return result;
@@ -2584,21 +2584,21 @@ internal partial class Module1
         *(int*)((nint)self + 784) = 0;
         *(long*)((nint)self + 2352) = 0L;
         *(long*)((nint)self + 992) = 0L;
-        StringClear((std.s*)((nint)self + 1064));
-        StringClear((std.s*)((nint)self + 2416));
-        StringClear((std.s*)((nint)self + 2444));
+        StringClear((std.@string*)((nint)self + 1064));
+        StringClear((std.@string*)((nint)self + 2416));
+        StringClear((std.@string*)((nint)self + 2444));
         *(float*)((nint)self + 2664) = 0f;
         *(float*)((nint)self + 2668) = 0f;
-        StringClear((std.s*)((nint)self + 2580));
+        StringClear((std.@string*)((nint)self + 2580));
         *(long*)((nint)self + 2472) = 0L;
         // This call only reads the string at offset 188; it changes no state.
-        StringCStr((std.s*)((nint)self + 188));
+        StringCStr((std.@string*)((nint)self + 188));
         *(int*)((nint)self + 2516) = 0;
         *(long*)((nint)self + 1056) = 0L;
-        StringClear((std.s*)((nint)self + 1252));
-        StringClear((std.s*)((nint)self + 1280));
-        StringClear((std.s*)((nint)self + 2608));
-        StringClear((std.s*)((nint)self + 2636));
+        StringClear((std.@string*)((nint)self + 1252));
+        StringClear((std.@string*)((nint)self + 1280));
+        StringClear((std.@string*)((nint)self + 2608));
+        StringClear((std.@string*)((nint)self + 2636));
     }
 
     internal unsafe static void ResetOrder(ORDER_CLASS* self)
@@ -2609,27 +2609,27 @@ internal partial class Module1
         *(int*)((nint)self + 784) = 0;
         *(int*)((nint)self + 788) = 0;
         *(int*)((nint)self + 792) = 0;
-        StringClear((std.s*)((nint)self + 2360));
-        StringClear((std.s*)((nint)self + 796));
-        StringClear((std.s*)((nint)self + 824));
-        StringClear((std.s*)((nint)self + 880));
-        StringClear((std.s*)((nint)self + 852));
+        StringClear((std.@string*)((nint)self + 2360));
+        StringClear((std.@string*)((nint)self + 796));
+        StringClear((std.@string*)((nint)self + 824));
+        StringClear((std.@string*)((nint)self + 880));
+        StringClear((std.@string*)((nint)self + 852));
         // Empties the string vector at offset 908 and resets the client record at 984.
-        StringVectorClear((std.bx*)((nint)self + 908));
+        StringVectorClear((std.vector_string*)((nint)self + 908));
         ResetClient((CLIENT*)((nint)self + 984));
         *(long*)((nint)self + 2344) = 0L;
         *(sbyte*)((nint)self + 2336) = 0;
-        StringClear((std.s*)((nint)self + 2488));
-        StringClear((std.s*)((nint)self + 2388));
-        StringClear((std.s*)((nint)self + 2416));
-        StringClear((std.s*)((nint)self + 2444));
+        StringClear((std.@string*)((nint)self + 2488));
+        StringClear((std.@string*)((nint)self + 2388));
+        StringClear((std.@string*)((nint)self + 2416));
+        StringClear((std.@string*)((nint)self + 2444));
         *(long*)((nint)self + 2472) = 0L;
         *(long*)((nint)self + 2480) = 0L;
         *(int*)((nint)self + 2516) = 0;
-        WStringClear((std.bu*)((nint)self + 2552));
-        StringClear((std.s*)((nint)self + 2580));
-        StringClear((std.s*)((nint)self + 2608));
-        StringClear((std.s*)((nint)self + 2636));
+        WStringClear((std.wstring*)((nint)self + 2552));
+        StringClear((std.@string*)((nint)self + 2580));
+        StringClear((std.@string*)((nint)self + 2608));
+        StringClear((std.@string*)((nint)self + 2636));
         *(float*)((nint)self + 2668) = 0f;
         *(float*)((nint)self + 2664) = 0f;
         *(int*)((nint)self + 2672) = 0;
@@ -2707,7 +2707,7 @@ internal partial class Module1
 
     public static void ThrowModuleLoadException(string p0, Exception p1)
     {
-        throw new b.ModuleLoadException(p0, p1);
+        throw new CrtImplementationDetails.ModuleLoadException(p0, p1);
     }
 
     [SuppressUnmanagedCodeSecurity]
@@ -2724,7 +2724,7 @@ internal partial class Module1
     {
         // The primary error stays the inner exception; a cleanup error, when there is one, is
         // kept beside it in Data.
-        var exception = new b.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", p0);
+        var exception = new CrtImplementationDetails.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", p0);
         if (p1 != null)
         {
             exception.Data["NestedException"] = p1;
@@ -2766,17 +2766,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.s* StringConstruct(std.s* p0, std.s* p1);
+    public unsafe static extern std.@string* StringConstruct(std.@string* p0, std.@string* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void StringDestroy(std.s* p0);
+    public unsafe static extern void StringDestroy(std.@string* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern sbyte* StringCStr(std.s* p0);
+    public unsafe static extern sbyte* StringCStr(std.@string* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -2811,22 +2811,22 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.s* StringAssign(std.s* p0, std.s* p1);
+    public unsafe static extern std.@string* StringAssign(std.@string* p0, std.@string* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void StringClear(std.s* p0);
+    public unsafe static extern void StringClear(std.@string* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.bu* WStringAppend(std.bu* p0, char* p1);
+    public unsafe static extern std.wstring* WStringAppend(std.wstring* p0, char* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.bu* WStringAssign(std.bu* p0, std.bu* p1);
+    public unsafe static extern std.wstring* WStringAssign(std.wstring* p0, std.wstring* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("user32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -3011,7 +3011,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.bu* WStringConstruct(std.bu* p0, char* p1);
+    public unsafe static extern std.wstring* WStringConstruct(std.wstring* p0, char* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
@@ -3021,27 +3021,27 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.s* StringConstruct(std.s* p0, sbyte* p1);
+    public unsafe static extern std.@string* StringConstruct(std.@string* p0, sbyte* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.s* StringAssign(std.s* p0, sbyte* p1);
+    public unsafe static extern std.@string* StringAssign(std.@string* p0, sbyte* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.bu* WStringConstruct(std.bu* p0, std.bu* p1);
+    public unsafe static extern std.wstring* WStringConstruct(std.wstring* p0, std.wstring* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void WStringDestroy(std.bu* p0);
+    public unsafe static extern void WStringDestroy(std.wstring* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern char* WStringCStr(std.bu* p0);
+    public unsafe static extern char* WStringCStr(std.wstring* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
@@ -3091,7 +3091,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.s* StringConstruct(std.s* p0);
+    public unsafe static extern std.@string* StringConstruct(std.@string* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -3125,12 +3125,12 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern uint StringLength(std.s* p0);
+    public unsafe static extern uint StringLength(std.@string* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern uint WStringLength(std.bu* p0);
+    public unsafe static extern uint WStringLength(std.wstring* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -3280,12 +3280,12 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.bu* WStringAssign(std.bu* p0, char* p1);
+    public unsafe static extern std.wstring* WStringAssign(std.wstring* p0, char* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void WStringClear(std.bu* p0);
+    public unsafe static extern void WStringClear(std.wstring* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("mysqlcppconn.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
@@ -3301,12 +3301,12 @@ internal partial class Module1
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static extern bool StringEquals(std.s* p0, std.s* p1);
+    public unsafe static extern bool StringEquals(std.@string* p0, std.@string* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.s* StringAppend(std.s* p0, sbyte* p1);
+    public unsafe static extern std.@string* StringAppend(std.@string* p0, sbyte* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -3316,12 +3316,12 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.s* StringAppend(std.s* p0, std.s* p1);
+    public unsafe static extern std.@string* StringAppend(std.@string* p0, std.@string* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern sbyte* StringAt(std.s* p0, uint p1);
+    public unsafe static extern sbyte* StringAt(std.@string* p0, uint p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -3376,17 +3376,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void StringMoveAssign(std.s* p0, std.s* p1);
+    public unsafe static extern void StringMoveAssign(std.@string* p0, std.@string* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.w* StringStreamConstruct(std.w* p0);
+    public unsafe static extern std.stringstream* StringStreamConstruct(std.stringstream* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void StreamWrite(std.w* p0, sbyte* p1, uint p2);
+    public unsafe static extern void StreamWrite(std.stringstream* p0, sbyte* p1, uint p2);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -3457,7 +3457,7 @@ internal partial class Module1
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static extern bool WStringEquals(std.bu* p0, std.bu* p1);
+    public unsafe static extern bool WStringEquals(std.wstring* p0, std.wstring* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("psapi.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -3482,48 +3482,48 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.v* OpenOutputFileBuffer(std.v* p0, sbyte* p1, int p2);
+    public unsafe static extern std.output_filebuf* OpenOutputFileBuffer(std.output_filebuf* p0, sbyte* p1, int p2);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.u* OpenInputFileBuffer(std.u* p0, sbyte* p1, int p2);
+    public unsafe static extern std.input_filebuf* OpenInputFileBuffer(std.input_filebuf* p0, sbyte* p1, int p2);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.dr* FileStreamConstruct(std.dr* p0, sbyte* p1, int p2, int p3, int p4);
+    public unsafe static extern std.fstream* FileStreamConstruct(std.fstream* p0, sbyte* p1, int p2, int p3, int p4);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static extern bool FileStreamIsOpen(std.dr* p0);
+    public unsafe static extern bool FileStreamIsOpen(std.fstream* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void FileStreamClose(std.dr* p0);
+    public unsafe static extern void FileStreamClose(std.fstream* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.ds* OutputFileStreamConstruct(std.ds* p0, sbyte* p1, int p2, int p3, int p4);
+    public unsafe static extern std.ofstream* OutputFileStreamConstruct(std.ofstream* p0, sbyte* p1, int p2, int p3, int p4);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void OutputFileStreamClose(std.ds* p0);
+    public unsafe static extern void OutputFileStreamClose(std.ofstream* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void OutputFileStreamDestroy(std.ds* p0);
+    public unsafe static extern void OutputFileStreamDestroy(std.ofstream* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void FileStreamDestroy(std.dr* p0);
+    public unsafe static extern void FileStreamDestroy(std.fstream* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("shell32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -3588,17 +3588,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern uint StringCapacity(std.s* p0);
+    public unsafe static extern uint StringCapacity(std.@string* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void StringPushBack(std.s* p0, sbyte p1);
+    public unsafe static extern void StringPushBack(std.@string* p0, sbyte p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void WStringPushBack(std.bu* p0, [MarshalAs(UnmanagedType.U2)] char p1);
+    public unsafe static extern void WStringPushBack(std.wstring* p0, [MarshalAs(UnmanagedType.U2)] char p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -3608,7 +3608,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern std.bu* WStringConstruct(std.bu* p0);
+    public unsafe static extern std.wstring* WStringConstruct(std.wstring* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -3618,7 +3618,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp100d.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public unsafe static extern void WStringMoveAssign(std.bu* p0, std.bu* p1);
+    public unsafe static extern void WStringMoveAssign(std.wstring* p0, std.wstring* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcr100d.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]

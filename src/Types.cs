@@ -19,7 +19,7 @@ internal struct DRAWING_REGION { }    // 40 bytes
 internal struct HTTP_ENGINE { }       // 7300 bytes: CONNECTION_OBJECT at 0, vector<RESTAURANT> at 7276
 internal struct CONNECTION_OBJECT { } // 376 bytes
 internal struct PRINT_REGION_SRTUCT { } // 400 bytes
-internal struct e { }                 // gcroot: one 4-byte GC handle slot
+internal struct gcroot { }            // one 4-byte GC handle slot
 
 internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }
 
@@ -50,37 +50,37 @@ internal struct tm { }
 
 namespace std
 {
-    internal struct s { }   // std::string, 28 bytes
-    internal struct bu { }  // std::wstring, 28 bytes
+    internal struct @string { }  // 28 bytes
+    internal struct wstring { }  // 28 bytes
     // vectors, 24 bytes: allocator at 8, first element at 12, last at 16, end of storage at 20
-    internal struct bw { }  // vector<wstring>
-    internal struct bx { }  // vector<string>
-    internal struct bz { }  // vector<LANNOZO_STOK>
-    internal struct ca { }  // vector<ITEMDETAIL>
-    internal struct cb { }  // vector<ORDER_CLASS>
-    internal struct cc { }  // vector<RESTAURANT>
-    internal struct cd { }  // vector<MENU_STRUCT>
-    internal struct ce { }  // vector<STOCK_DEFINITION>
-    internal struct cf { }  // vector<long>
-    internal struct ch { }  // vector<uint>
+    internal struct vector_wstring { }
+    internal struct vector_string { }
+    internal struct vector_LANNOZO_STOK { }
+    internal struct vector_ITEMDETAIL { }
+    internal struct vector_ORDER_CLASS { }
+    internal struct vector_RESTAURANT { }
+    internal struct vector_MENU_STRUCT { }
+    internal struct vector_STOCK_DEFINITION { }
+    internal struct vector_long { }
+    internal struct vector_uint { }
     // allocators
-    internal struct ci { }
-    internal struct ck { }
-    internal struct co { }
-    internal struct cy { }
-    internal struct cz { }
-    internal struct db { }
-    internal struct dc { }
-    internal struct dd { }
-    internal struct de { }
-    internal struct df { }
-    internal struct dg { }
-    // iterators, 8 bytes
-    internal struct bo { }
-    internal struct bp { }
-    internal struct bq { }
-    internal struct bs { }
-    internal struct bt { }
+    internal struct allocator_wstring { }
+    internal struct allocator_string { }
+    internal struct allocator_ORDER_CLASS { }
+    internal struct allocator_LANNOZO_STOK { }
+    internal struct allocator_ITEMDETAIL { }
+    internal struct allocator_RESTAURANT { }
+    internal struct allocator_MENU_STRUCT { }
+    internal struct allocator_STOCK_DEFINITION { }
+    internal struct allocator_long { }
+    internal struct allocator_DEPARTMANCLASS { }
+    internal struct allocator_uint { }
+    // vector iterators, 8 bytes
+    internal struct vector_wstring_iterator { }
+    internal struct vector_string_iterator { }
+    internal struct vector_ORDER_CLASS_iterator { }
+    internal struct vector_LANNOZO_STOK_iterator { }
+    internal struct vector_ITEMDETAIL_iterator { }
     // holders of one pointer at 0
     internal struct bv { }
     internal struct cj { }
@@ -96,17 +96,16 @@ namespace std
     internal struct cv { }
     internal struct gr { }
     internal struct gs { }
-    // auto_ptr of sql Connection, Statement and ResultSet
-    internal struct ez { }
-    internal struct fa { }
-    internal struct fb { }
+    internal struct auto_ptr_Connection { }
+    internal struct auto_ptr_Statement { }
+    internal struct auto_ptr_ResultSet { }
     internal struct exception { }
     internal struct logic_error { } // message string at 12
-    internal struct w { }
-    internal struct u { }
-    internal struct v { }
-    internal struct dr { }
-    internal struct ds { }
+    internal struct stringstream { }
+    internal struct input_filebuf { }
+    internal struct output_filebuf { }
+    internal struct fstream { }
+    internal struct ofstream { }
     internal struct _Nonscalar_ptr_iterator_tag { }
 }
 
@@ -145,10 +144,10 @@ namespace Gdiplus
     internal enum Unit { World, Display, Pixel, Point, Inch, Document, Millimeter }
 }
 
-// <CrtImplementationDetails>: the C++/CLI module start-up support.
-namespace b
+// The C++/CLI module start-up support.
+namespace CrtImplementationDetails
 {
-    internal struct LanguageSupport { } // its gcroot e at 0
+    internal struct LanguageSupport { } // its gcroot at 0
 
     internal class ThisModule { }
 

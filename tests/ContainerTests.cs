@@ -10,8 +10,8 @@ public unsafe class ContainerTests
     [Fact]
     public void StringVectorAssignCopiesTheSource()
     {
-        std.bx* source = Native.StringVector("soup", "a longer text that does not fit inline");
-        std.bx* target = Native.StringVector();
+        std.vector_string* source = Native.StringVector("soup", "a longer text that does not fit inline");
+        std.vector_string* target = Native.StringVector();
 
         Module1.StringVectorAssign(target, source);
 
@@ -24,7 +24,7 @@ public unsafe class ContainerTests
     public void StringVectorAssignFollowsItsCountRule()
     {
         // An empty source empties the target and keeps its storage.
-        std.bx* target = Native.StringVector("a", "b");
+        std.vector_string* target = Native.StringVector("a", "b");
         int storage = First(target);
         Module1.StringVectorAssign(target, Native.StringVector());
         Assert.Empty(Native.Texts(target));
@@ -36,7 +36,7 @@ public unsafe class ContainerTests
         Assert.Equal(new[] { "x", "y" }, Native.Texts(target));
 
         // Within the capacity: the overlap is assigned and the rest constructed in place.
-        target = Native.New<std.bx>(24u);
+        target = Native.New<std.vector_string>(24u);
         Module1.StringVectorAllocate(target, 4u);
         storage = First(target);
         Module1.StringVectorAssign(target, Native.StringVector("one"));
@@ -66,8 +66,8 @@ public unsafe class ContainerTests
         _set_invalid_parameter_handler(handler);
         try
         {
-            std.bx* vector = Native.StringVector("a");
-            std.cb* orders = Native.New<std.cb>(24u);
+            std.vector_string* vector = Native.StringVector("a");
+            std.vector_ORDER_CLASS* orders = Native.New<std.vector_ORDER_CLASS>(24u);
             Module1.OrderVectorAllocate(orders, 2u);
             *(int*)((nint)orders + 16) += 2 * 2768;
 
@@ -75,7 +75,7 @@ public unsafe class ContainerTests
             Assert.Equal(0, calls);
             Assert.Equal(First(orders) + 2768, (int)second);
             Module1.OrderVectorAt(orders, 1u + 1u);
-            Module1.WStringVectorAt((std.bw*)vector, 1u);
+            Module1.WStringVectorAt((std.vector_wstring*)vector, 1u);
             Assert.Equal(2, calls);
         }
         finally
@@ -88,9 +88,9 @@ public unsafe class ContainerTests
     [Fact]
     public void AnAllocationPastTheElementLimitThrowsTheLengthError()
     {
-        var error = Assert.Throws<InvalidOperationException>(() => Module1.StringVectorAllocate(Native.New<std.bx>(24u), 153391690u));
+        var error = Assert.Throws<InvalidOperationException>(() => Module1.StringVectorAllocate(Native.New<std.vector_string>(24u), 153391690u));
         Assert.Equal("vector<T> too long", error.Message);
-        Assert.Throws<InvalidOperationException>(() => Module1.OrderVectorAllocate(Native.New<std.cb>(24u), 1551651u));
+        Assert.Throws<InvalidOperationException>(() => Module1.OrderVectorAllocate(Native.New<std.vector_ORDER_CLASS>(24u), 1551651u));
     }
 
     [Fact]
@@ -107,9 +107,9 @@ public unsafe class ContainerTests
         Assert.Equal(new uint[] { 1, 1, 2, 3 }, new[] { values[0], values[1], values[2], values[3] });
 
         // Two strings give _Dest + 56.
-        std.bx* source = Native.StringVector("a", "b");
-        std.bx* target = Native.StringVector("c", "d");
-        std.s* end = Module1.CopyStrings((std.s*)First(source), (std.s*)(First(source) + 56), (std.s*)First(target));
+        std.vector_string* source = Native.StringVector("a", "b");
+        std.vector_string* target = Native.StringVector("c", "d");
+        std.@string* end = Module1.CopyStrings((std.@string*)First(source), (std.@string*)(First(source) + 56), (std.@string*)First(target));
         Assert.Equal(First(target) + 56, (int)end);
         Assert.Equal(new[] { "a", "b" }, Native.Texts(target));
 

@@ -26,7 +26,7 @@ public unsafe class EngineTests : IDisposable
 
     private void Restaurants(params string[] ids)
     {
-        std.cc* restaurants = (std.cc*)((nint)engine + 7276);
+        std.vector_RESTAURANT* restaurants = (std.vector_RESTAURANT*)((nint)engine + 7276);
         int first = (int)Module1.@new((uint)ids.Length * 472u);
         *(int*)((nint)restaurants + 12) = first;
         *(int*)((nint)restaurants + 16) = *(int*)((nint)restaurants + 20) = first + ids.Length * 472;
@@ -48,7 +48,7 @@ public unsafe class EngineTests : IDisposable
         Native.Set(order, 1028, "+90 555 0000");
         Native.Set(order, 2580, "cash");
         *(float*)((nint)order + 2664) = 12.5f;
-        Module1.StringVectorAssign((std.bx*)((nint)order + 908), Native.StringVector(items));
+        Module1.StringVectorAssign((std.vector_string*)((nint)order + 908), Native.StringVector(items));
         return order;
     }
 
@@ -90,7 +90,7 @@ public unsafe class EngineTests : IDisposable
 
         Assert.Equal(2, Module1.RefreshRestaurants(engine));
 
-        std.cc* restaurants = (std.cc*)((nint)engine + 7276);
+        std.vector_RESTAURANT* restaurants = (std.vector_RESTAURANT*)((nint)engine + 7276);
         Assert.Equal(2, *(int*)((nint)Module1.RestaurantVectorAt(restaurants, 0u) + 412));
         Assert.Equal(0, *(int*)((nint)Module1.RestaurantVectorAt(restaurants, 1u) + 412));
     }

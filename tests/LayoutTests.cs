@@ -20,7 +20,7 @@ public unsafe class LayoutTests
         Module1.SetDrawingRegion((DRAWING_REGION*)((nint)paint + 2148), 10, 10, 491, 300);
         Assert.Equal(new[] { 491, 300, 10, 10, 501, 310 }, Ints(paint, 2148, 6));
         Assert.Equal(new[] { 10f, 10f, 491f, 300f }, new[] { *(float*)((nint)paint + 2172), *(float*)((nint)paint + 2176), *(float*)((nint)paint + 2180), *(float*)((nint)paint + 2184) });
-        std.cc* restaurants = Native.New<std.cc>(24u);
+        std.vector_RESTAURANT* restaurants = Native.New<std.vector_RESTAURANT>(24u);
         int first = (int)Module1.@new(2u * 472u);
         *(int*)((nint)restaurants + 12) = first;
         *(int*)((nint)restaurants + 16) = *(int*)((nint)restaurants + 20) = first + 2 * 472;

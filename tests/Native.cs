@@ -15,19 +15,19 @@ internal static unsafe class Native
 
     internal static void Set(void* record, int offset, string text)
     {
-        Module1.StringClear((std.s*)((nint)record + offset));
-        Module1.AppendText((std.s*)((nint)record + offset), text);
+        Module1.StringClear((std.@string*)((nint)record + offset));
+        Module1.AppendText((std.@string*)((nint)record + offset), text);
     }
 
     internal static string Get(void* record, int offset)
     {
-        return new string(Module1.StringCStr((std.s*)((nint)record + offset)));
+        return new string(Module1.StringCStr((std.@string*)((nint)record + offset)));
     }
 
     // A vector of count strings (24-byte header, 28-byte elements), filled with texts.
-    internal static std.bx* StringVector(params string[] texts)
+    internal static std.vector_string* StringVector(params string[] texts)
     {
-        std.bx* vector = New<std.bx>(24u);
+        std.vector_string* vector = New<std.vector_string>(24u);
         if (texts.Length > 0)
         {
             Module1.StringVectorAllocate(vector, (uint)texts.Length);
@@ -40,7 +40,7 @@ internal static unsafe class Native
         return vector;
     }
 
-    internal static string[] Texts(std.bx* vector)
+    internal static string[] Texts(std.vector_string* vector)
     {
         var texts = new string[(*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 28];
         for (int i = 0; i < texts.Length; i++)

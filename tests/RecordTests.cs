@@ -98,7 +98,7 @@ public unsafe class RecordTests
         Module1.SetCheckRegion(order, 10, 20);
         Native.Set(order, 796, "restaurant");
         Native.Set(order, 2580, "cash");
-        Module1.StringVectorAssign((std.bx*)((nint)order + 908), Native.StringVector("tea"));
+        Module1.StringVectorAssign((std.vector_string*)((nint)order + 908), Native.StringVector("tea"));
         *(long*)((nint)order + 992) = 42L;
         *(long*)((nint)order + 776) = 5L;
 
@@ -107,12 +107,12 @@ public unsafe class RecordTests
         Assert.Equal(0L, *(long*)((nint)order + 992));
         Assert.Equal("", Native.Get(order, 2580));
         Assert.Equal("restaurant", Native.Get(order, 796));
-        Assert.Equal(new[] { "tea" }, Native.Texts((std.bx*)((nint)order + 908)));
+        Assert.Equal(new[] { "tea" }, Native.Texts((std.vector_string*)((nint)order + 908)));
         Assert.Equal(10, *(int*)((nint)order + 760));
 
         Module1.ResetOrder(order);
         Assert.Equal("", Native.Get(order, 796));
-        Assert.Empty(Native.Texts((std.bx*)((nint)order + 908)));
+        Assert.Empty(Native.Texts((std.vector_string*)((nint)order + 908)));
         Assert.Equal(-100, *(int*)((nint)order + 760));
     }
 
@@ -123,14 +123,14 @@ public unsafe class RecordTests
         Native.Set(order, 188, "12:30");
         Native.Set(order, 824, "no onions, and the soup very hot please");
         Native.Set(order, 1000, "Ayse");
-        Module1.StringVectorAssign((std.bx*)((nint)order + 908), Native.StringVector("soup", "bread"));
+        Module1.StringVectorAssign((std.vector_string*)((nint)order + 908), Native.StringVector("soup", "bread"));
         *(long*)((nint)order + 776) = 77L;
         *(float*)((nint)order + 2664) = 12.5f;
-        std.cb* source = Native.New<std.cb>(24u);
+        std.vector_ORDER_CLASS* source = Native.New<std.vector_ORDER_CLASS>(24u);
         *(int*)((nint)source + 12) = (int)order;
         *(int*)((nint)source + 16) = (int)order + 2768;
 
-        std.cb* orders = Native.New<std.cb>(24u);
+        std.vector_ORDER_CLASS* orders = Native.New<std.vector_ORDER_CLASS>(24u);
         Module1.OrderVectorAssign(orders, source);
         Module1.ResetOrder(order);
 
@@ -139,12 +139,12 @@ public unsafe class RecordTests
         Assert.Equal("12:30", Native.Get(copy, 188));
         Assert.Equal("no onions, and the soup very hot please", Native.Get(copy, 824));
         Assert.Equal("Ayse", Native.Get(copy, 1000));
-        Assert.Equal(new[] { "soup", "bread" }, Native.Texts((std.bx*)((nint)copy + 908)));
+        Assert.Equal(new[] { "soup", "bread" }, Native.Texts((std.vector_string*)((nint)copy + 908)));
         Assert.Equal(77L, *(long*)((nint)copy + 776));
         Assert.Equal(12.5f, *(float*)((nint)copy + 2664));
 
         // Assigning an empty vector destroys the copy: its item vector gives back its storage.
-        Module1.OrderVectorAssign(orders, Native.New<std.cb>(24u));
+        Module1.OrderVectorAssign(orders, Native.New<std.vector_ORDER_CLASS>(24u));
         Assert.Equal(0u, Module1.OrderVectorSize(orders));
         Assert.Equal(0, *(int*)((nint)copy + 908 + 12));
     }

@@ -25,7 +25,7 @@ public unsafe class StartupTests : IDisposable
             Module1.PerAppDomainInitializers[i] = (void*)perAppDomain[i];
         }
         int gcRoot;
-        b.LanguageSupport* support = Module1.ConstructLanguageSupport((b.LanguageSupport*)&gcRoot);
+        CrtImplementationDetails.LanguageSupport* support = Module1.ConstructLanguageSupport((CrtImplementationDetails.LanguageSupport*)&gcRoot);
         try
         {
             Module1.Initialize(support);
@@ -63,7 +63,7 @@ public unsafe class StartupTests : IDisposable
         Assert.Equal(1, Module1.Initialized);
         Assert.True(Module1.IsDefaultDomain);
         Assert.All(new[] { Module1.InitializedVtables, Module1.InitializedNative, Module1.InitializedPerProcess, Module1.InitializedPerAppDomain },
-            state => Assert.Equal(b.Progress.State.Finished, state));
+            state => Assert.Equal(CrtImplementationDetails.Progress.State.Finished, state));
         Assert.True(Module1.__exit_list_size != 0u && Module1.__exit_list_size_app_domain != 0u);
         Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
     }
@@ -73,7 +73,7 @@ public unsafe class StartupTests : IDisposable
     {
         int domains = Module1.DomainCount;
 
-        var error = Assert.Throws<b.ModuleLoadException>(() => Load((IntPtr)(delegate*<void>)&Fail));
+        var error = Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Load((IntPtr)(delegate*<void>)&Fail));
 
         Assert.Equal("The C++ module failed to load during appdomain initialization.\n", error.Message);
         Assert.Equal("initializer failed", error.InnerException.Message);
