@@ -47,47 +47,20 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsSafeForManagedCode()
     {
-        int inDllMain;
         // The value uint.MaxValue means no DllMain reason has been recorded. Outside DllMain,
         // managed code is always allowed.
         if (__native_dllmain_reason == uint.MaxValue)
         {
-            inDllMain = 0;
-        }
-        else
-        {
-            inDllMain = 1;
-        }
-        if ((byte)inDllMain == 0)
-        {
             return true;
         }
-        int inVcclrit;
         // The same rule holds when the vcclrit reason is set: managed code is then allowed.
-        if (__native_vcclrit_reason == uint.MaxValue)
-        {
-            inVcclrit = 0;
-        }
-        else
-        {
-            inVcclrit = 1;
-        }
-        if ((byte)inVcclrit != 0)
+        if (__native_vcclrit_reason != uint.MaxValue)
         {
             return true;
         }
-        int result;
         // Inside DllMain, managed code is refused only for reasons 0 and 1 (process detach and
         // attach), because the loader lock is held then.
-        if ((byte)(((__native_dllmain_reason == 1u) ? 1 : 0)) == 0 && (byte)(((__native_dllmain_reason == 0u) ? 1 : 0)) == 0)
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
     }
 
     [SuppressUnmanagedCodeSecurity]
@@ -117,19 +90,10 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsInitialization()
     {
-        int result;
         // Initialization is needed when there are per-process initializers and PerProcessInitialized
         // is unset, or when there are native initializers, NativeInitialized is unset and native
         // start-up has not begun.
-        if ((HasPerProcessInitializers() && !PerProcessInitialized) || (HasNativeInitializers() && !NativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized))
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return (HasPerProcessInitializers() && !PerProcessInitialized) || (HasNativeInitializers() && !NativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized);
     }
 
     internal static void ResetInitialized()
@@ -211,7 +175,7 @@ internal partial class Module1
             // process-wide teardown.
             bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
             _app_exit_callback();
-            if ((byte)(lastDomain ? 1 : 0) != 0)
+            if (lastDomain)
             {
                 UninitializeProcess();
             }
@@ -228,7 +192,7 @@ internal partial class Module1
             // load fails.
             bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
             UninitializeAppDomain();
-            if ((byte)(lastDomain ? 1 : 0) != 0)
+            if (lastDomain)
             {
                 UninitializeProcess();
             }
@@ -285,7 +249,7 @@ internal partial class Module1
             {
                 Cleanup(self, null);
             }
-            ThrowModuleLoadException(GetGcRootTarget((gcroot*)self), (Exception)null);
+            ThrowModuleLoadException(GetGcRootTarget((gcroot*)self), null);
         }
     }
 
@@ -305,7 +269,7 @@ internal partial class Module1
     {
         // The handle value is kept as a 32-bit integer in the first word, so this layout only
         // works in a 32-bit process.
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)handle.ToPointer();
         return self;
     }
@@ -353,16 +317,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockCreated()
     {
-        int result;
-        if (GetLockObject() == null)
-        {
-            result = 0;
-        }
-        else
-        {
-            result = 1;
-        }
-        return (byte)result != 0;
+        return GetLockObject() != null;
     }
 
     [DebuggerStepThrough]
@@ -428,9 +383,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool expected = true;
         int result = 0;
-        if (InitializeLock() == expected)
+        if (InitializeLock())
         {
             // The block holds 32 pointer-size slots, which matches the size of 32.
             IntPtr block = Marshal.AllocHGlobal(32 * sizeof(void*));
@@ -447,8 +401,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool expected = true;
-        if (InitializeLock() == expected)
+        if (InitializeLock())
         {
             IntPtr block = Marshal.AllocHGlobal(32 * sizeof(void*));
             __onexitbegin_app_domain = (void**)_encode_pointer(block.ToPointer());
@@ -918,7 +871,7 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 0;
     }
 
-    internal unsafe static void StringAllocatorDeallocate(std.allocator_string* self, std.@string* _Ptr, uint __unnamed001)
+    internal unsafe static void StringAllocatorDeallocate(std.allocator_string* self, std.@string* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -1008,7 +961,7 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 0;
     }
 
-    internal unsafe static void OrderAllocatorDeallocate(std.allocator_ORDER_CLASS* self, ORDER_CLASS* _Ptr, uint __unnamed001)
+    internal unsafe static void OrderAllocatorDeallocate(std.allocator_ORDER_CLASS* self, ORDER_CLASS* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -1075,7 +1028,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void WStringAllocatorDeallocate(std.allocator_wstring* self, std.wstring* _Ptr, uint __unnamed001)
+    internal unsafe static void WStringAllocatorDeallocate(std.allocator_wstring* self, std.wstring* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -1085,7 +1038,7 @@ internal partial class Module1
         DestroyStocks(_First, _Last, (std.allocator_LANNOZO_STOK*)((nint)self + 8));
     }
 
-    internal unsafe static void StockAllocatorDeallocate(std.allocator_LANNOZO_STOK* self, LANNOZO_STOK* _Ptr, uint __unnamed001)
+    internal unsafe static void StockAllocatorDeallocate(std.allocator_LANNOZO_STOK* self, LANNOZO_STOK* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -1095,7 +1048,7 @@ internal partial class Module1
         DestroyItemDetails(_First, _Last, (std.allocator_ITEMDETAIL*)((nint)self + 8));
     }
 
-    internal unsafe static void ItemDetailAllocatorDeallocate(std.allocator_ITEMDETAIL* self, ITEMDETAIL* _Ptr, uint __unnamed001)
+    internal unsafe static void ItemDetailAllocatorDeallocate(std.allocator_ITEMDETAIL* self, ITEMDETAIL* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -1113,7 +1066,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void RestaurantAllocatorDeallocate(std.allocator_RESTAURANT* self, RESTAURANT* _Ptr, uint __unnamed001)
+    internal unsafe static void RestaurantAllocatorDeallocate(std.allocator_RESTAURANT* self, RESTAURANT* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -1123,7 +1076,7 @@ internal partial class Module1
         DestroyMenus(_First, _Last, (std.allocator_MENU_STRUCT*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal unsafe static void MenuAllocatorDeallocate(std.allocator_MENU_STRUCT* self, MENU_STRUCT* _Ptr, uint __unnamed001)
+    internal unsafe static void MenuAllocatorDeallocate(std.allocator_MENU_STRUCT* self, MENU_STRUCT* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -1133,22 +1086,22 @@ internal partial class Module1
         DestroyStockDefinitions(_First, _Last, (std.allocator_STOCK_DEFINITION*)((nint)self + 8), default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal unsafe static void StockDefinitionAllocatorDeallocate(std.allocator_STOCK_DEFINITION* self, STOCK_DEFINITION* _Ptr, uint __unnamed001)
+    internal unsafe static void StockDefinitionAllocatorDeallocate(std.allocator_STOCK_DEFINITION* self, STOCK_DEFINITION* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void Int64AllocatorDeallocate(std.allocator_long* self, long* _Ptr, uint __unnamed001)
+    internal unsafe static void Int64AllocatorDeallocate(std.allocator_long* self, long* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void DepartmentAllocatorDeallocate(std.allocator_DEPARTMANCLASS* self, DEPARTMANCLASS* _Ptr, uint __unnamed001)
+    internal unsafe static void DepartmentAllocatorDeallocate(std.allocator_DEPARTMANCLASS* self, DEPARTMANCLASS* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void UInt32AllocatorDeallocate(std.allocator_uint* self, uint* _Ptr, uint __unnamed001)
+    internal unsafe static void UInt32AllocatorDeallocate(std.allocator_uint* self, uint* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -1851,7 +1804,6 @@ internal partial class Module1
 
     internal unsafe static Gdiplus.Status FillRectangle(Gdiplus.Graphics* self, Gdiplus.Brush* brush, int x, int y, int width, int height)
     {
-        Gdiplus.Status result;
         // The native graphics pointer is the first word of the object and the native brush the
         // second word of the brush object.
         Gdiplus.Status status = GdipFillRectangleI((Gdiplus.GpGraphics*)(*(int*)self), (Gdiplus.GpBrush*)(*(int*)((nint)brush + 4)), x, y, width, height);
@@ -1860,13 +1812,8 @@ internal partial class Module1
         if (status != Gdiplus.Status.Ok)
         {
             *(int*)((nint)self + 4) = (int)status;
-            result = status;
         }
-        else
-        {
-            result = Gdiplus.Status.Ok;
-        }
-        return result;
+        return status;
     }
 
     internal unsafe static void DeletePen(Gdiplus.Pen* self)
@@ -1890,19 +1837,13 @@ internal partial class Module1
 
     internal unsafe static Gdiplus.Status SetSmoothingMode(Gdiplus.Graphics* self, Gdiplus.SmoothingMode smoothingMode)
     {
-        Gdiplus.Status result;
         // Same status rule as FillRectangle: only a failure is recorded at offset 4.
         Gdiplus.Status status = GdipSetSmoothingMode((Gdiplus.GpGraphics*)(*(int*)self), smoothingMode);
         if (status != Gdiplus.Status.Ok)
         {
             *(int*)((nint)self + 4) = (int)status;
-            result = status;
         }
-        else
-        {
-            result = Gdiplus.Status.Ok;
-        }
-        return result;
+        return status;
     }
 
     internal unsafe static void DeleteGraphics(Gdiplus.Graphics* self)
@@ -1912,20 +1853,20 @@ internal partial class Module1
 
     /// <summary>
     /// Stores the region as integer width, height, left, top, right and bottom, then float left,
-    /// top, width and height. Example: x 10 and Wid 50 give right 60.
+    /// top, width and height. Example: x 10 and width 50 give right 60.
     /// </summary>
-    internal unsafe static void SetDrawingRegion(DRAWING_REGION* self, int x, int y, int Wid, int Hgt)
+    internal unsafe static void SetDrawingRegion(DRAWING_REGION* self, int x, int y, int width, int height)
     {
-        *(int*)self = Wid;
-        *(int*)((nint)self + 4) = Hgt;
+        *(int*)self = width;
+        *(int*)((nint)self + 4) = height;
         *(int*)((nint)self + 8) = x;
-        *(int*)((nint)self + 16) = x + Wid;
+        *(int*)((nint)self + 16) = x + width;
         *(int*)((nint)self + 12) = y;
-        *(int*)((nint)self + 20) = y + Hgt;
+        *(int*)((nint)self + 20) = y + height;
         *(float*)((nint)self + 24) = x;
         *(float*)((nint)self + 28) = y;
-        *(float*)((nint)self + 32) = Wid;
-        *(float*)((nint)self + 36) = Hgt;
+        *(float*)((nint)self + 32) = width;
+        *(float*)((nint)self + 36) = height;
     }
 
     internal unsafe static std.vector_ORDER_CLASS_iterator* OrderVectorBegin(std.vector_ORDER_CLASS* self, std.vector_ORDER_CLASS_iterator* result)
@@ -2211,14 +2152,14 @@ internal partial class Module1
     /// Copies only the fields that change on update: the fields at offsets 8, 20, 96, 560 and 564,
     /// plus the null-terminated byte string at 248.
     /// </summary>
-    internal unsafe static int UpdateStock(HTTP_ENGINE* self, LANNOZO_STOK* A, LANNOZO_STOK* B)
+    internal unsafe static int UpdateStock(HTTP_ENGINE* self, LANNOZO_STOK* stock, LANNOZO_STOK* update)
     {
-        *(int*)((nint)A + 564) = *(int*)((nint)B + 564);
-        *(float*)((nint)A + 20) = *(float*)((nint)B + 20);
-        *(long*)((nint)A + 8) = *(long*)((nint)B + 8);
-        *(float*)((nint)A + 560) = *(float*)((nint)B + 560);
-        sbyte* source = (sbyte*)((nint)B + 248);
-        sbyte* target = (sbyte*)((nint)A + 248);
+        *(int*)((nint)stock + 564) = *(int*)((nint)update + 564);
+        *(float*)((nint)stock + 20) = *(float*)((nint)update + 20);
+        *(long*)((nint)stock + 8) = *(long*)((nint)update + 8);
+        *(float*)((nint)stock + 560) = *(float*)((nint)update + 560);
+        sbyte* source = (sbyte*)((nint)update + 248);
+        sbyte* target = (sbyte*)((nint)stock + 248);
         sbyte value;
         // Copies byte by byte up to and including the terminating zero; the source must be
         // null-terminated and the text must fit in the target.
@@ -2229,7 +2170,7 @@ internal partial class Module1
             source = source + 1;
             target = target + 1;
         } while (value != 0);
-        *(float*)((nint)A + 96) = *(float*)((nint)B + 96);
+        *(float*)((nint)stock + 96) = *(float*)((nint)update + 96);
         return 0;
     }
 
@@ -2705,9 +2646,9 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void Sleep(uint p0);
 
-    public static void ThrowModuleLoadException(string p0, Exception p1)
+    public static void ThrowModuleLoadException(string message, Exception innerException)
     {
-        throw new CrtImplementationDetails.ModuleLoadException(p0, p1);
+        throw new CrtImplementationDetails.ModuleLoadException(message, innerException);
     }
 
     [SuppressUnmanagedCodeSecurity]
@@ -2720,22 +2661,22 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void RaiseModuleLoadFailure();
 
-    public static void ThrowNestedModuleLoadException(Exception p0, Exception p1)
+    public static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
         // The primary error stays the inner exception; a cleanup error, when there is one, is
         // kept beside it in Data.
-        var exception = new CrtImplementationDetails.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", p0);
-        if (p1 != null)
+        var exception = new CrtImplementationDetails.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException);
+        if (nestedException != null)
         {
-            exception.Data["NestedException"] = p1;
+            exception.Data["NestedException"] = nestedException;
         }
         throw exception;
     }
 
-    public static void RegisterModuleUninitializer(EventHandler p0)
+    public static void RegisterModuleUninitializer(EventHandler handler)
     {
-        AppDomain.CurrentDomain.DomainUnload += p0;
-        AppDomain.CurrentDomain.ProcessExit += p0;
+        AppDomain.CurrentDomain.DomainUnload += handler;
+        AppDomain.CurrentDomain.ProcessExit += handler;
     }
 
     [SuppressUnmanagedCodeSecurity]
